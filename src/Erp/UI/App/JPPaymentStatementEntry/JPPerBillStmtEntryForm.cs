@@ -60,10 +60,10 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 			
             base.SetupToolbarImages(baseToolbarsManager);
 
-            // The group node label joins the group ID and the head's summarization date. The
+            // The group node label joins the group ID and the group's summarization date. The
             // second format entry "d" shows that date as a short date, while the ID keeps the
             // default format.
-            string[] groupIds = new string[] { "JPAPPerBillStmtGrp.PerBillStmtGrpID","JPAPPerBillStmtHead.SummarizationDate" };
+            string[] groupIds = new string[] { "JPAPPerBillStmtGrp.PerBillStmtGrpID","JPAPPerBillStmtGrp.SummarizationDate" };
             string[] labels = new string[] { EpiString.GetString("Group") + ": ",  " - " + EpiString.GetString("Date") + ": " };
             epiTreeViewPanel1.EpiTreeView.EpiTreeBindings = new EpiTreeBinding[] { 
                 new EpiTreeBinding(groupIds, labels, EpiUIImages.IndexOf("TreeViewNode")),
@@ -934,9 +934,8 @@ namespace Erp.UI.App.JPPaymentStatementEntry
         private void beforeRowHeadInsert(object sender, Infragistics.Win.UltraWinGrid.BeforeRowInsertEventArgs e) {
             e.Cancel = true;
             this.trans.SetCurrentEvent(TransactionEvent.AddRow); //Define the save behavior
-            // The text "paymentProposal" matches none of the New branches or switch cases, so this
-            // call adds no row. Only the cancel and the AddRow event take effect.
-            this.OnClickNew("paymentProposal");
+            // Adds a statement to the current group, as New > statement does.
+            this.OnClickNew("NewJPAPPerBillStmtHead");
         }
 
         private void grid_KeyDown(object sender, KeyEventArgs e) {

@@ -145,9 +145,9 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 			newPaymentStatementGrpRule3.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.VendorVendorID", SettingStyle.Enable));
 			newPaymentStatementGrpRule3.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.SearchVendorID", SettingStyle.Enable));
 			PaymentStatementHeadView.AddRowRule(newPaymentStatementGrpRule3);
-			// A condition of true NotEqual true never holds, so its actions apply to every row.
+			// A condition of true Equal true always holds, so its actions apply to every row.
 			// This makes detail lines always read-only.
-			RowRule RO1 = new RowRule(true, RuleCondition.NotEqual, true);
+			RowRule RO1 = new RowRule(true, RuleCondition.Equal, true);
 			RO1.AddAction(RuleAction.DisableRow(this, "JPAPPerBillStmtDtl"));
 			PaymentStatementDtlView.AddRowRule(RO1);
 			// Headers without a billing number are made read-only.
@@ -163,8 +163,8 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 			RowRule newPaymentStatementHeadRule = new RowRule("JPAPPerBillStmtHead.ReadyToBill", RuleCondition.NotEqual, true);
 			newPaymentStatementHeadRule.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.DueDate", SettingStyle.Enable));
 			PaymentStatementHeadView.AddRowRule(newPaymentStatementHeadRule);
-			// As with RO1, this condition never holds, so its actions apply to every header row.
-			RowRule rowRuleSummarizationDate = new RowRule(true, RuleCondition.NotEqual, true);
+			// As with RO1, this condition always holds, so its actions apply to every header row.
+			RowRule rowRuleSummarizationDate = new RowRule(true, RuleCondition.Equal, true);
 			rowRuleSummarizationDate.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.StartSumDate", SettingStyle.Enable));
 			rowRuleSummarizationDate.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.EndSumDate", SettingStyle.Enable));
 			rowRuleSummarizationDate.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.AmountToPay", SettingStyle.Enable));
