@@ -74,13 +74,18 @@ public sealed class Screen : IDisposable
         var items = Form.ToolbarsManager.GetItems(key);
         if (items.Length == 0)
         {
-            foreach (var menu in Form.ToolbarsManager.GetItems("NewMenuTool").Concat(Form.ToolbarsManager.GetItems("EditMenu"))
-                .Concat(Form.ToolbarsManager.GetItems("ActionsMenu")).Concat(Form.ToolbarsManager.GetItems("StatementTool")).OfType<ToolStripDropDownItem>())
-            { menu.ShowDropDown(); menu.HideDropDown(); }
+            foreach (var menu in new[] { "NewMenuTool", "EditMenu", "ActionsMenu" }.SelectMany(m => Form.ToolbarsManager.GetItems(m)).OfType<ToolStripDropDownItem>())
+            { Open(menu); menu.HideDropDown(); }
             items = Form.ToolbarsManager.GetItems(key);
         }
         items.First().PerformClick();
         Pump();
+    }
+
+    static void Open(ToolStripDropDownItem menu)
+    {
+        menu.ShowDropDown();
+        foreach (var sub in menu.DropDownItems.OfType<ToolStripDropDownItem>().Where(m => m.Tag is Infragistics.Win.UltraWinToolbars.PopupMenuTool)) Open(sub);
     }
 
     public bool Enabled(string key) => Form.ToolbarsManager.Tools[key].SharedProps.Enabled;

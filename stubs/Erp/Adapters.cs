@@ -170,9 +170,9 @@ namespace Erp.Adapters
             string table = row.Table.TableName, grp = Str(row, "PerBillStmtGrpID");
             if (table == "JPAPPerBillStmtDtl") return Refuse("An invoice line can't be deleted on its own; delete its statement or regenerate the group.");
             int? vendor = table == "JPAPPerBillStmtHead" ? Num(row) : (int?)null;
-            if (!IsNew(row)) S.Delete(grp, vendor);
-            if (vendor == 0) Quietly(() => row.Table.Rows.Remove(row)); // an unsaved statement without a supplier
-            else RemoveLocal(grp, vendor);
+            if (IsNew(row)) { Quietly(() => row.Table.Rows.Remove(row)); return true; } // never saved: nothing hangs on it
+            S.Delete(grp, vendor);
+            RemoveLocal(grp, vendor);
             return true;
         }
 

@@ -295,7 +295,7 @@ namespace Ice.Lib.Framework
             foreach (var f in fields.ToList())
             {
                 if (!f.Dirty) continue;
-                if (f.Key) { if (BaseTransaction.ValidateKeyField(f.Control)) f.Dirty = false; }
+                if (f.Key) { if (!BaseTransaction.ValidatingKey && BaseTransaction.ValidateKeyField(f.Control)) f.Dirty = false; }
                 else Push(f);
             }
             foreach (var g in grids) { if (g.IsCurrentCellInEditMode) g.EndEdit(); }

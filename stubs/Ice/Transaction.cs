@@ -396,9 +396,17 @@ namespace Ice.Lib.Framework
 
         /// <summary>The key typed into the key field: a new row takes it, otherwise that record is
         /// loaded; an unknown key is refused.</summary>
+        internal bool ValidatingKey;
         public bool ValidateKeyField(Control keyField)
         {
-            string key = keyField.Text.Trim();
+            if (ValidatingKey) return true;
+            ValidatingKey = true;
+            try { return ValidateKey(keyField.Text.Trim()); }
+            finally { ValidatingKey = false; }
+        }
+
+        bool ValidateKey(string key)
+        {
             DataRow row = MainDataView.CurrentDataRow;
             if (row != null && Convert.ToString(row[KeyFieldName]) == key) return true;
             if (row != null && Convert.ToString(row["RowMod"]) == "A")

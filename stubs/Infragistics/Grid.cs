@@ -194,6 +194,7 @@ namespace Infragistics.Win.UltraWinGrid
                 order.AddRange(Columns.Cast<DataGridViewColumn>().Where(c => !done.Contains(c)).OrderBy(c => c.DisplayIndex));
                 foreach (var col in order)
                     try { col.DisplayIndex = end; } catch (Exception) { }
+                ResetScroll();
             }
             finally { applying = false; }
         }
@@ -210,13 +211,25 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyBand();
         }
 
-        // Mono keeps a horizontal scroll offset taken while the grid was still tiny; drop it once everything fits.
-        protected override void OnSizeChanged(EventArgs e)
+        // Mono can keep a horizontal scroll position taken while the grid was still tiny: once all columns fit,
+        // bring the first visible column back into view (moving the current cell there and back scrolls Mono's grid).
+        static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ResetScroll(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); ResetScroll(); }
+
+        void ResetScroll()
         {
-            base.OnSizeChanged(e);
-            int width = (RowHeadersVisible ? RowHeadersWidth : 0) + Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
-            if (HorizontalScrollingOffset > 0 && width <= ClientSize.Width)
-                try { HorizontalScrollingOffset = 0; } catch (Exception) { }
+            if (!mono || !Visible || !IsHandleCreated || Rows.Count == 0) return;
+            var visible = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            if (visible.Count == 0 || (RowHeadersVisible ? RowHeadersWidth : 0) + visible.Sum(c => c.Width) > ClientSize.Width
+                || GetColumnDisplayRectangle(visible[0].Index, false).Width > 0) return;
+            try
+            {
+                var current = CurrentCell;
+                CurrentCell = Rows[current?.RowIndex ?? 0].Cells[visible[0].Index];
+                if (current != null && current.Visible) CurrentCell = current;
+            }
+            catch (Exception) { }
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -213,6 +213,7 @@ namespace Infragistics.Win.UltraWinToolbars
         readonly List<ToolStrip> strips = new List<ToolStrip>();
         internal readonly List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
         UltraToolbarsDockArea area, ownArea;
+        Form keyForm;
 
         public UltraToolbarsManager() : this(null) { }
         public UltraToolbarsManager(IContainer container)
@@ -263,6 +264,29 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             area.ResumeLayout(true);
             FitArea();
+            HookShortcuts();
+        }
+
+        // Shortcuts of all root tools work wherever the tools are drawn (Mono's menus do not fire them).
+        void HookShortcuts()
+        {
+            var form = DockWithinContainer as Form ?? DockWithinContainer?.FindForm();
+            if (form == null || form == keyForm) return;
+            if (keyForm != null) keyForm.KeyDown -= OnShortcutKey;
+            keyForm = form;
+            form.KeyPreview = true;
+            form.KeyDown += OnShortcutKey;
+        }
+
+        void OnShortcutKey(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || e.KeyData == Keys.None) return;
+            var tool = Tools.FirstOrDefault(t => t.SharedProps.Shortcut != Shortcut.None && (Keys)t.SharedProps.Shortcut == e.KeyData);
+            if (tool == null || !tool.SharedProps.Enabled) return;
+            e.Handled = true;
+            e.SuppressKeyPress = true;
+            if (tool is StateButtonTool state) state.Checked = !state.Checked;
+            RaiseToolClick(tool);
         }
 
         void FitArea()
@@ -403,7 +427,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) { ToolClick = null; foreach (var a in DockAreas.ToList()) a.ToolbarsManager = null; }
+            if (disposing) { ToolClick = null; if (keyForm != null) keyForm.KeyDown -= OnShortcutKey; foreach (var a in DockAreas.ToList()) a.ToolbarsManager = null; }
             base.Dispose(disposing);
         }
     }
