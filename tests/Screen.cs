@@ -88,6 +88,19 @@ public sealed class Screen : IDisposable
         foreach (var sub in menu.DropDownItems.OfType<ToolStripDropDownItem>().Where(m => m.Tag is Infragistics.Win.UltraWinToolbars.PopupMenuTool)) Open(sub);
     }
 
+    /// <summary>Presses a key in a grid, as a person does.</summary>
+    public static void Key(DataGridView grid, Keys key)
+    {
+        grid.Focus(); Pump();
+        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        Pump();
+    }
+
+    /// <summary>Opens the stored group by typing its ID into the key field.</summary>
+    public void Open(string id) => Type(Main.detailPanel1.txtKeyField, id);
+
+    public string Sheet => FormFunctions.GetActiveSheetKey(Main);
+
     public bool Enabled(string key) => Form.ToolbarsManager.Tools[key].SharedProps.Enabled;
 
     /// <summary>Types into a field and leaves it, as a person does.</summary>
