@@ -232,6 +232,13 @@ namespace Infragistics.Win.UltraWinGrid
             catch (Exception) { }
         }
 
+        // Mono starts editing the current cell on the character of Ctrl/Alt key combinations (e.g. a toolbar's Ctrl+X).
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            if (mono && m.Msg == 0x102 && (ModifierKeys & (Keys.Control | Keys.Alt)) != 0 && !IsCurrentCellInEditMode) return true;
+            return base.ProcessKeyEventArgs(ref m);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewTextBoxColumn col
