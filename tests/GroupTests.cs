@@ -84,11 +84,13 @@ public class GroupTests
     {
         using (var s = new Screen())
         {
-            s.Click("NewTool");
-            s.Click("UndoTool");
+            s.Main.ActivateSheet("list");
+            Screen.Key(s.Main.listPanel1.grdList, Keys.Insert);
+            Assert.Equal("A", s.Trans.PaymentStatementGrpView.CurrentDataRow["RowMod"]);
+            Screen.Key(s.Main.listPanel1.grdList, Keys.Escape);
             Assert.False(s.Trans.paymentStatementGrpHasRow());
 
-            s.Type(s.Main.detailPanel1.txtKeyField, "G2026-11");
+            s.Open("G2026-11");
             Store.Current.Group("G2026-11")["BillingDate"] = new DateTime(2027, 1, 5);
             s.Click("RefreshTool");
             Assert.Equal(new DateTime(2027, 1, 5), s.Trans.PaymentStatementGrpView.CurrentDataRow["BillingDate"]);
@@ -104,8 +106,9 @@ public class GroupTests
     {
         using (var s = new Screen())
         {
-            s.Type(s.Main.detailPanel1.txtKeyField, "G2026-11");
-            s.Click("DeleteTool");
+            s.Open("G2026-11");
+            s.Main.ActivateSheet("list");
+            Screen.Key(s.Main.listPanel1.grdList, Keys.Delete);
             Assert.Null(Store.Current.Group("G2026-11"));
             Assert.Empty(Store.Current.Heads("G2026-11"));
             Assert.False(s.Trans.paymentStatementGrpHasRow());

@@ -92,12 +92,16 @@ public sealed class Screen : IDisposable
     public static void Key(DataGridView grid, Keys key)
     {
         grid.Focus(); Pump();
-        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(key) });
         Pump();
     }
 
     /// <summary>Opens the stored group by typing its ID into the key field.</summary>
-    public void Open(string id) => Type(Main.detailPanel1.txtKeyField, id);
+    public void Open(string id)
+    {
+        Main.ActivateSheet("detail");
+        Type(Main.detailPanel1.txtKeyField, id);
+    }
 
     public string Sheet => FormFunctions.GetActiveSheetKey(Main);
 

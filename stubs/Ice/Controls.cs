@@ -112,6 +112,7 @@ namespace Ice.Lib.Framework
     {
         public EpiUltraComboPlus() { EpiCombo = new EpiCombo { Dock = DockStyle.Fill }; Controls.Add(EpiCombo); Height = 24; }
         public EpiCombo EpiCombo { get; }
+        public override Size GetPreferredSize(Size proposedSize) { return new Size(200, 24); }
         public bool ChangesRows { get; set; }
         public string EpiGuid { get; set; }
         public string EpiBinding { get; set; }

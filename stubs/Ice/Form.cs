@@ -121,7 +121,12 @@ namespace Ice.Lib.Framework
                 tools.Add(tool);
                 newTools.Add(new ButtonTool(key));
             }
-            if (tools.Exists("NewMenuTool")) ((PopupMenuTool)tools["NewMenuTool"]).Tools.AddRange(newTools.ToArray());
+            if (tools.Exists("NewMenuTool"))
+            {
+                var menu = (PopupMenuTool)tools["NewMenuTool"];
+                menu.Tools.AddRange(newTools.ToArray());
+                if (string.IsNullOrEmpty(menu.SharedProps.Caption)) menu.SharedProps.Caption = "New...";
+            }
             var edit = new List<ToolBase>();
             foreach (var pair in new[] { new[] { "RefreshTool", "Refresh" }, new[] { "ClearTool", "Clear" } })
             {

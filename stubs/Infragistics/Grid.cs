@@ -232,11 +232,21 @@ namespace Infragistics.Win.UltraWinGrid
             catch (Exception) { }
         }
 
-        // Mono starts editing the current cell on the character of Ctrl/Alt key combinations (e.g. a toolbar's Ctrl+X).
+        // Mono starts editing the current cell on key-ups, modifier keys and Ctrl/Alt combinations (e.g. a toolbar's
+        // Ctrl+X); refuse those edits.
+        bool modifierKey;
         protected override bool ProcessKeyEventArgs(ref Message m)
         {
-            if (mono && m.Msg == 0x102 && (ModifierKeys & (Keys.Control | Keys.Alt)) != 0 && !IsCurrentCellInEditMode) return true;
-            return base.ProcessKeyEventArgs(ref m);
+            var key = (Keys)(m.WParam.ToInt64() & 0xFFFF);
+            modifierKey = mono && !IsCurrentCellInEditMode && (m.Msg == 0x101 || m.Msg == 0x105 || key == Keys.ControlKey
+                || key == Keys.ShiftKey || key == Keys.Menu || (ModifierKeys & (Keys.Control | Keys.Alt)) != 0);
+            try { return base.ProcessKeyEventArgs(ref m); } finally { modifierKey = false; }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (modifierKey) e.Cancel = true;
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
