@@ -90,6 +90,7 @@ namespace Erp.UIRpt
                 Name = "txtReport", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
                 Dock = DockStyle.Fill, Font = new Font(FontFamily.GenericMonospace, 9f), Text = Render(Text, grp)
             });
+            Shown += (s, e) => ((TextBox)Controls[0]).Select(0, 0);
         }
 
         static string Date(object d) => d is DateTime t ? t.ToString("yyyy-MM-dd") : "";

@@ -359,8 +359,22 @@ namespace Ice.Lib.Framework
         {
             string key = CurrentKey();
             if (string.IsNullOrEmpty(key)) return;
+            // The current rows of the child views, by the columns that tie them to their
+            // parents and children, are current again after the reload.
+            var keep = Views.Where(v => v.Parent != null && v.CurrentDataRow != null).OrderBy(Depth).Select(v =>
+            {
+                var cols = v.ChildColumns.Concat(v.Children.SelectMany(c => c.ParentColumns)).Distinct().ToArray();
+                return new { View = v, Cols = cols, Values = cols.Select(c => Convert.ToString(v.CurrentDataRow[c])).ToArray() };
+            }).ToList();
             Load(key);
+            foreach (var k in keep)
+            {
+                DataRowView found = k.View.dataView.Cast<DataRowView>().FirstOrDefault(r => k.Cols.Select(c => Convert.ToString(r[c])).SequenceEqual(k.Values));
+                if (found != null) k.View.SetCurrent(found.Row);
+            }
         }
+
+        static int Depth(EpiDataView v) { int d = 0; for (var p = v.Parent; p != null; p = p.Parent) d++; return d; }
 
         bool Load(string key)
         {
