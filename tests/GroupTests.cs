@@ -97,7 +97,8 @@ public class GroupTests
 
             s.Click("ClearTool");
             Assert.False(s.Trans.paymentStatementGrpHasRow());
-            Assert.Equal(0, s.Trans.PaymentStatementHeadView.dataView.Count);
+            Assert.Empty(s.Trans.PaymentStatementHeadView.dataView.Cast<DataRowView>());
+            Assert.True(s.Main.detailPanel1.txtKeyField.Focused);
         }
     });
 

@@ -23,8 +23,19 @@ public class StatementTests
     {
         using (var s = new Screen())
         {
+            s.Main.ActivateSheet("paymentProposal");
+            s.Click("NewTool");
+            Assert.Equal("A", s.Trans.PaymentStatementGrpView.CurrentDataRow["RowMod"]);
+            s.Click("UndoTool");
+
             s.Open("G2026-11");
             int before = s.Trans.PaymentStatementHeadView.dataView.Count;
+            s.Main.ActivateSheet("paymentProposal");
+            s.Click("NewTool");
+            Assert.Equal(before + 1, s.Trans.PaymentStatementHeadView.dataView.Count);
+            s.Click("UndoTool");
+
+            s.Main.ActivateSheet("detail");
             s.Click("EpiAddNewNewJPAPPerBillStmtHead");
             Assert.Equal("A", Head(s)["RowMod"]);
             Assert.Equal("G2026-11", Head(s)["PerBillStmtGrpID"]);

@@ -103,7 +103,6 @@ namespace Infragistics.Win.UltraWinDock
 
     public class UltraDockManager : Component, ISupportInitialize
     {
-        public UltraDockManager() : this(null) { }
         public UltraDockManager(IContainer container)
         {
             container?.Add(this);

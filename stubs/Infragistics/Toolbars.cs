@@ -215,7 +215,6 @@ namespace Infragistics.Win.UltraWinToolbars
         UltraToolbarsDockArea area, ownArea;
         Form keyForm;
 
-        public UltraToolbarsManager() : this(null) { }
         public UltraToolbarsManager(IContainer container)
         {
             container?.Add(this);
