@@ -286,8 +286,6 @@ namespace Ice.Lib.Framework
                     && (Convert.ToString(r["RowMod"]) == "A" || Convert.ToString(r["RowMod"]) == "U"));
         }
 
-        public bool HasChanges() { return Pending().Any(); }
-
         int updating;
         /// <summary>Ends pending edits and saves rows marked "A" or "U"; false when the server refuses.</summary>
         public bool Update()
