@@ -138,8 +138,10 @@ public class GroupTests
         using (var s = new Screen())
         {
             s.Click("NewTool");
+            Field(s, "dtBillingDate").Focus(); Screen.Pump();
             s.Main.detailPanel1.GrdList.Focus(); Screen.Pump();
             Assert.Equal("JPAPPerBillStmtGrp", s.Trans.LastView.ViewName);
+            Assert.True(Field(s, "dtBillingDate").Focused);
 
             s.Type(s.Main.detailPanel1.txtKeyField, "G-VIEW");
             s.Main.detailPanel1.GrdList.Focus(); Screen.Pump();

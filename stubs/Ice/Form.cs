@@ -175,7 +175,7 @@ namespace Ice.Lib.Framework
             grid.BindingContext = BaseTransaction.BindingContext;
             grid.DataMember = "";
             grid.DataSource = view.dataView;
-            grid.Enter += (s, e) => BaseTransaction.SetLastView(view);
+            grid.Enter += (s, e) => Entered(grid, view);
             grid.CellBeginEdit += (s, e) =>
             {
                 var row = (grid.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
@@ -194,7 +194,7 @@ namespace Ice.Lib.Framework
         {
             var f = new FieldBinding { Control = c, View = view, Column = binding.Substring(binding.IndexOf('.') + 1) };
             fields.Add(f);
-            c.Enter += (s, e) => { if (!BaseTransaction.SetLastView(view)) BeginInvoke((Action)(() => SelectNextControl(c, false, true, true, true))); };
+            c.Enter += (s, e) => Entered(c, view);
             if (c is EpiButton button) { button.Click += (s, e) => { BaseTransaction.SetLastView(view); BaseTransaction.OnButtonClick(binding); }; return; }
             if (c is EpiCombo combo)
             {
@@ -209,6 +209,16 @@ namespace Ice.Lib.Framework
                 if (f.Key) c.Validated += (s, e) => f.Dirty = false;
                 else c.Validating += (s, e) => Push(f);
             }
+        }
+
+        Control lastEntered;
+        /// <summary>Entering a control of another view moves LastView; when that is refused the
+        /// user goes back to the control they came from.</summary>
+        void Entered(Control c, EpiDataView view)
+        {
+            Control back = lastEntered;
+            if (BaseTransaction.SetLastView(view)) lastEntered = c;
+            else if (back != null) BeginInvoke((Action)(() => back.Focus()));
         }
 
         /// <summary>Writes a field's edited value into the current row; a refused value puts the
