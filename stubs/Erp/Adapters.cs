@@ -192,7 +192,7 @@ namespace Erp.Adapters
                 else S.AddStatement(g, v);
             }
             errorMessage = skipped.Count == 0 ? "" : "These suppliers are already in group " + g["PerBillStmtGrpID"]
-                + " and were left as they are: " + string.Join(", ", skipped) + ".";
+                + " and were left as they are: " + string.Join("; ", skipped);
             return true;
         }
 
