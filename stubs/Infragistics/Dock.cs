@@ -41,50 +41,23 @@ namespace Infragistics.Win.UltraWinDock
 
     public class DockableControlPane : DockablePaneBase
     {
-        public DockableControlPane() { }
         public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { }
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
         public Size Size { get; set; }
     }
 
-    public class DockablePanesCollection : IEnumerable<DockablePaneBase>
-    {
-        readonly List<DockablePaneBase> list = new List<DockablePaneBase>();
-        readonly DockAreaPane area;
-        internal DockablePanesCollection(DockAreaPane area) { this.area = area; }
-        public int Count => list.Count;
-        public DockablePaneBase this[int index] => list[index];
-        public DockablePaneBase Add(DockablePaneBase pane) { pane.Area = area; list.Add(pane); return pane; }
-        public void AddRange(DockablePaneBase[] panes) { foreach (var p in panes) Add(p); }
-        public IEnumerator<DockablePaneBase> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
-    }
-
     public class DockAreaPane
     {
-        public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; Panes = new DockablePanesCollection(this); }
+        public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; Panes = new KeyedList<DockablePaneBase>(p => p.Key, p => p.Area = this); }
         public DockedLocation DockedLocation { get; }
         public ChildPaneStyle ChildPaneStyle { get; set; }
         public Guid DockedBefore { get; set; }
-        public DockablePanesCollection Panes { get; }
+        public KeyedList<DockablePaneBase> Panes { get; }
         public Size Size { get; set; }
         public Size UnfilledSize { get; set; }
         internal UltraDockManager Manager { get; set; }
         internal TabControl Tabs { get; set; }
-    }
-
-    public class DockAreasCollection : IEnumerable<DockAreaPane>
-    {
-        readonly List<DockAreaPane> list = new List<DockAreaPane>();
-        readonly UltraDockManager manager;
-        internal DockAreasCollection(UltraDockManager manager) { this.manager = manager; }
-        public int Count => list.Count;
-        public DockAreaPane this[int index] => list[index];
-        public DockAreaPane Add(DockAreaPane area) { area.Manager = manager; list.Add(area); return area; }
-        public void AddRange(DockAreaPane[] areas) { foreach (var a in areas) Add(a); }
-        public IEnumerator<DockAreaPane> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class DockableControlPanesCollection : IEnumerable<DockableControlPane>
@@ -92,11 +65,8 @@ namespace Infragistics.Win.UltraWinDock
         readonly UltraDockManager manager;
         internal DockableControlPanesCollection(UltraDockManager manager) { this.manager = manager; }
         IEnumerable<DockableControlPane> All => manager.DockAreas.SelectMany(a => a.Panes.OfType<DockableControlPane>());
-        public int Count => All.Count();
-        public DockableControlPane this[int index] => All.ElementAt(index);
         public DockableControlPane this[string key] => All.FirstOrDefault(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase))
             ?? throw new ArgumentException("No pane with the key '" + key + "'.", nameof(key));
-        public bool Exists(string key) => All.Any(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
         public IEnumerator<DockableControlPane> GetEnumerator() => All.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -106,11 +76,11 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager(IContainer container)
         {
             container?.Add(this);
-            DockAreas = new DockAreasCollection(this);
+            DockAreas = new KeyedList<DockAreaPane>(a => null, a => a.Manager = this);
             ControlPanes = new DockableControlPanesCollection(this);
         }
 
-        public DockAreasCollection DockAreas { get; }
+        public KeyedList<DockAreaPane> DockAreas { get; }
         public DockableControlPanesCollection ControlPanes { get; }
         public Control HostControl { get; set; }
         public DockAreaLayoutStyle LayoutStyle { get; set; }
@@ -119,7 +89,6 @@ namespace Infragistics.Win.UltraWinDock
         public PaneSettings DefaultPaneSettings { get; } = new PaneSettings();
         /// <summary>The pane last activated (or whose tab was selected).</summary>
         public DockableControlPane ActivePane { get; private set; }
-        public event EventHandler PaneActivate;
 
         public DockableControlPane PaneFromControl(Control control) =>
             control == null ? null : ControlPanes.FirstOrDefault(p => p.Control == control);
@@ -182,9 +151,7 @@ namespace Infragistics.Win.UltraWinDock
 
         void SetActive(DockableControlPane pane)
         {
-            if (pane == null || pane == ActivePane) return;
-            ActivePane = pane;
-            PaneActivate?.Invoke(this, EventArgs.Empty);
+            if (pane != null) ActivePane = pane;
         }
     }
 

@@ -55,32 +55,16 @@ namespace Infragistics.Win.UltraWinGrid
         internal void Changed() => Band?.Layout?.Grid?.BandChanged();
     }
 
-    public class UltraGridColumnsCollection : IEnumerable<UltraGridColumn>
+    public class UltraGridColumnsCollection : KeyedList<UltraGridColumn>
     {
-        readonly List<UltraGridColumn> list = new List<UltraGridColumn>();
-        readonly UltraGridBand band;
-        internal UltraGridColumnsCollection(UltraGridBand band) { this.band = band; }
-        public int Count => list.Count;
-        public UltraGridColumn this[int index] => list[index];
+        internal UltraGridColumnsCollection(UltraGridBand band) : base(c => c.Key, c => { c.Band = band; c.Changed(); }) { }
         /// <summary>Column by key; a key the band does not list yet is added (the bound data may have it).</summary>
-        public UltraGridColumn this[string key] => Find(key) ?? Add(key);
-        public bool Exists(string key) => Find(key) != null;
-        public UltraGridColumn Add(string key) => Add(new UltraGridColumn(key));
-        public UltraGridColumn Add(UltraGridColumn column)
-        {
-            column.Band = band;
-            list.Add(column);
-            column.Changed();
-            return column;
-        }
+        public new UltraGridColumn this[string key] => Find(key) ?? Add(new UltraGridColumn(key));
         public void AddRange(object[] columns)
         {
             foreach (var c in columns)
-                if (c is UltraGridColumn col) Add(col); else if (c is string s) Add(s);
+                if (c is UltraGridColumn col) Add(col); else if (c is string s) Add(new UltraGridColumn(s));
         }
-        internal UltraGridColumn Find(string key) => list.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
-        public IEnumerator<UltraGridColumn> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class UltraGridBand
@@ -94,23 +78,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridLayout Layout { get; set; }
     }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection : KeyedList<UltraGridBand>
     {
-        readonly List<UltraGridBand> list = new List<UltraGridBand>();
-        readonly UltraGridLayout layout;
-        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; }
-        public int Count => list.Count;
+        internal BandsCollection(UltraGridLayout layout) : base(b => b.Key, b => { b.Layout = layout; layout.Grid?.BandChanged(); }) { }
         /// <summary>Bands[0] of a grid without a designer band is an empty band created on demand.</summary>
-        public UltraGridBand this[int index] { get { if (index == 0 && list.Count == 0) Add(new UltraGridBand("", -1)); return list[index]; } }
-        public UltraGridBand this[string key] => list.First(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase));
-        internal void Add(UltraGridBand band)
-        {
-            band.Layout = layout;
-            list.Add(band);
-            layout.Grid?.BandChanged();
-        }
-        public IEnumerator<UltraGridBand> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
+        public new UltraGridBand this[int index] { get { if (index == 0 && Count == 0) Add(new UltraGridBand("", -1)); return list[index]; } }
     }
 
     public class BandsSerializer

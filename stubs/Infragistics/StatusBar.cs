@@ -1,8 +1,6 @@
 // Stand-in for the commercial Infragistics status bar (Infragistics.Win.UltraWinStatusBar): plain code on Windows Forms.
 // Each panel is a ToolStripStatusLabel of a StatusStrip; Date/Time panels follow the clock.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -36,39 +34,17 @@ namespace Infragistics.Win.UltraWinStatusBar
         }
     }
 
-    public class StatusPanelsCollection : IEnumerable<UltraStatusPanel>
-    {
-        readonly List<UltraStatusPanel> list = new List<UltraStatusPanel>();
-        readonly UltraStatusBar bar;
-        internal StatusPanelsCollection(UltraStatusBar bar) { this.bar = bar; }
-        public int Count => list.Count;
-        public UltraStatusPanel this[int index] => list[index];
-        public UltraStatusPanel this[string key] => list.FirstOrDefault(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase))
-            ?? throw new ArgumentException("No panel with the key '" + key + "'.", nameof(key));
-        public bool Exists(string key) => list.Any(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
-        public UltraStatusPanel Add(UltraStatusPanel panel)
-        {
-            list.Add(panel);
-            bar.Items.Add(panel.Label);
-            panel.Show();
-            return panel;
-        }
-        public void AddRange(UltraStatusPanel[] panels) { foreach (var p in panels) Add(p); }
-        public IEnumerator<UltraStatusPanel> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
-    }
-
     public class UltraStatusBar : StatusStrip, ISupportInitialize
     {
         readonly Timer clock = new Timer { Interval = 1000 };
         public UltraStatusBar()
         {
             Dock = DockStyle.Bottom;
-            Panels = new StatusPanelsCollection(this);
+            Panels = new KeyedList<UltraStatusPanel>(p => p.Key, p => { Items.Add(p.Label); p.Show(); });
             clock.Tick += (s, e) => { foreach (var p in Panels.Where(p => p.Style == PanelStyle.Date || p.Style == PanelStyle.Time)) p.Show(); };
             clock.Start();
         }
-        public StatusPanelsCollection Panels { get; }
+        public KeyedList<UltraStatusPanel> Panels { get; }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing)

@@ -41,13 +41,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool AllowMultipleInstances { get; set; }
         public AppearanceHolder AppearancesLarge { get; }
         public AppearanceHolder AppearancesSmall { get; }
-        /// <summary>Raised when a property that drawn items show changes.</summary>
-        public event EventHandler Changed;
-        internal void OnChanged()
-        {
-            Changed?.Invoke(this, EventArgs.Empty);
-            Tool.FindManager()?.Refresh(Tool.Key);
-        }
+        /// <summary>A property that drawn items show changed: they follow at once.</summary>
+        internal void OnChanged() => Tool.FindManager()?.Refresh(Tool.Key);
     }
 
     public class InstanceProps
@@ -101,8 +96,7 @@ namespace Infragistics.Win.UltraWinToolbars
     public class StateButtonTool : ToolBase
     {
         bool isChecked;
-        public StateButtonTool(string key, string optionSetKey) : base(key) { OptionSetKey = optionSetKey; }
-        public string OptionSetKey { get; }
+        public StateButtonTool(string key, string optionSetKey) : base(key) { }
         public bool Checked { get => isChecked; set { isChecked = value; FindManager()?.Refresh(Key); } }
         public StateButtonMenuDisplayStyle MenuDisplayStyle { get; set; }
     }
@@ -120,27 +114,16 @@ namespace Infragistics.Win.UltraWinToolbars
         public ValueList ValueList { get; set; }
     }
 
-    public class ToolsCollection : IEnumerable<ToolBase>
+    public class ToolsCollection : KeyedList<ToolBase>
     {
-        protected readonly List<ToolBase> list = new List<ToolBase>();
-        internal ToolsCollection(object owner) { Owner = owner; }
+        internal ToolsCollection(object owner) : base(t => t.Key, null) { Owner = owner; }
         internal object Owner { get; }
-        public int Count => list.Count;
-        public ToolBase this[int index] => list[index];
-        public ToolBase this[string key] => Find(key) ?? throw new ArgumentException("No tool with the key '" + key + "'.", nameof(key));
-        public bool Exists(string key) => Find(key) != null;
-        internal ToolBase Find(string key) => list.FirstOrDefault(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        public virtual ToolBase Add(ToolBase tool)
+        public override ToolBase Add(ToolBase tool)
         {
             if (tool == null) throw new ArgumentNullException(nameof(tool));
             tool.Parent = Owner;
-            list.Add(tool);
-            return tool;
+            return base.Add(tool);
         }
-        public void AddRange(ToolBase[] tools) { foreach (var t in tools) Add(t); }
-        public bool Remove(ToolBase tool) => list.Remove(tool);
-        public IEnumerator<ToolBase> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class RootToolsCollection : ToolsCollection
@@ -167,22 +150,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public Size FloatingSize { get; set; }
         public ToolsCollection NonInheritedTools { get; }
         internal UltraToolbarsManager Manager { get; set; }
-    }
-
-    public class ToolbarsCollection : IEnumerable<UltraToolbar>
-    {
-        readonly List<UltraToolbar> list = new List<UltraToolbar>();
-        readonly UltraToolbarsManager manager;
-        internal ToolbarsCollection(UltraToolbarsManager manager) { this.manager = manager; }
-        public int Count => list.Count;
-        public UltraToolbar this[int index] => list[index];
-        public UltraToolbar this[string key] => list.FirstOrDefault(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase))
-            ?? throw new ArgumentException("No toolbar with the key '" + key + "'.", nameof(key));
-        public bool Exists(string key) => list.Any(t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase));
-        public UltraToolbar Add(UltraToolbar toolbar) { toolbar.Manager = manager; list.Add(toolbar); return toolbar; }
-        public void AddRange(UltraToolbar[] toolbars) { foreach (var t in toolbars) Add(t); }
-        public IEnumerator<UltraToolbar> GetEnumerator() => list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class UltraToolbarsDockArea : Control
@@ -219,11 +186,11 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             container?.Add(this);
             Tools = new RootToolsCollection(this);
-            Toolbars = new ToolbarsCollection(this);
+            Toolbars = new KeyedList<UltraToolbar>(t => t.Key, t => t.Manager = this);
         }
 
         public RootToolsCollection Tools { get; }
-        public ToolbarsCollection Toolbars { get; }
+        public KeyedList<UltraToolbar> Toolbars { get; }
         public Control DockWithinContainer { get; set; }
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }

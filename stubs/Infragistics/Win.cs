@@ -1,8 +1,10 @@
 // Stand-in for the commercial Infragistics control library (Infragistics.Win.*): plain code on Windows Forms.
 // Shared types: appearances, value lists and enums used by the grid, editors, toolbars and dock panes.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace Infragistics.Win
 {
@@ -17,10 +19,31 @@ namespace Infragistics.Win
     {
         /// <summary>An image index (int) or a System.Drawing.Image.</summary>
         public object Image { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         public Color ForeColorDisabled { get; set; }
-        public Color BackColorDisabled { get; set; }
+    }
+
+    /// <summary>The list behind the library's collections: items in the order added, found by key
+    /// regardless of case; each added item is handed to its owner's hook.</summary>
+    public class KeyedList<T> : IEnumerable<T> where T : class
+    {
+        protected readonly List<T> list = new List<T>();
+        readonly Func<T, string> keyOf;
+        readonly Action<T> added;
+        internal KeyedList(Func<T, string> keyOf, Action<T> added) { this.keyOf = keyOf; this.added = added; }
+        public int Count => list.Count;
+        public T this[int index] => list[index];
+        public T this[string key] => Find(key) ?? throw new ArgumentException("No item with the key '" + key + "'.", nameof(key));
+        public bool Exists(string key) => Find(key) != null;
+        internal T Find(string key) => list.FirstOrDefault(x => string.Equals(keyOf(x), key, StringComparison.OrdinalIgnoreCase));
+        public virtual T Add(T item)
+        {
+            list.Add(item);
+            added?.Invoke(item);
+            return item;
+        }
+        public void AddRange(T[] items) { foreach (var i in items) Add(i); }
+        public IEnumerator<T> GetEnumerator() => list.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
     public class ValueListItem
