@@ -155,19 +155,16 @@ namespace Ice.Lib.Framework
         internal EpiTransaction Trans;
         bool building;
 
-        static string Column(string binding) { return binding.Substring(binding.IndexOf('.') + 1); }
-        EpiDataView View(string binding) { return Trans.EpiDataViews[binding.Substring(0, binding.IndexOf('.'))] as EpiDataView; }
-
         string Label(EpiTreeBinding b, EpiDataView nodeView, DataRow row)
         {
             string text = "";
             for (int i = 0; i < b.Bindings.Length; i++)
             {
-                EpiDataView v = View(b.Bindings[i]);
+                EpiDataView v = Trans.ViewOf(b.Bindings[i]);
                 DataRow source = row;
                 if (v != nodeView)   // a column of another view: its first row under this node's row
                     source = v == null ? null : v.Table.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && v.Parent == nodeView && v.IsChildOf(r, row));
-                object value = source == null ? null : source[Column(b.Bindings[i])];
+                object value = source == null ? null : source[EpiTransaction.ColumnOf(b.Bindings[i])];
                 string format = b.DateTimeFormats != null && i < b.DateTimeFormats.Length ? b.DateTimeFormats[i] : "";
                 string shown = value is DateTime d && format != "" ? d.ToString(format) : Convert.ToString(value);
                 text += (b.Labels != null && i < b.Labels.Length ? b.Labels[i] : "") + shown;
@@ -184,8 +181,8 @@ namespace Ice.Lib.Framework
             try
             {
                 Nodes.Clear();
-                EpiDataView top = View(EpiTreeBindings[0].Bindings[0]);
-                EpiDataView second = EpiTreeBindings.Length > 1 ? View(EpiTreeBindings[1].Bindings[0]) : null;
+                EpiDataView top = Trans.ViewOf(EpiTreeBindings[0].Bindings[0]);
+                EpiDataView second = EpiTreeBindings.Length > 1 ? Trans.ViewOf(EpiTreeBindings[1].Bindings[0]) : null;
                 TreeNode selected = null;
                 foreach (DataRow row in top.Table.Rows)
                 {

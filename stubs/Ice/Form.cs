@@ -138,13 +138,6 @@ namespace Ice.Lib.Framework
             if (tools.Exists("EditMenu")) ((PopupMenuTool)tools["EditMenu"]).Tools.AddRange(edit.ToArray());
         }
 
-        EpiDataView ViewOf(string binding)
-        {
-            if (string.IsNullOrEmpty(binding)) return null;
-            int dot = binding.IndexOf('.');
-            return BaseTransaction.EpiDataViews[dot < 0 ? binding : binding.Substring(0, dot)] as EpiDataView;
-        }
-
         void BindControls(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -152,16 +145,16 @@ namespace Ice.Lib.Framework
                 if (c is EpiUltraComboPlus nav) BindNavigation(nav);
                 else if (c is EpiTreeViewPanel tp) { tp.EpiTreeView.Trans = BaseTransaction; trees.Add(tp.EpiTreeView); }
                 else if (c is EpiUltraGrid grid) BindGrid(grid);
-                else if (c is IEpiBound bound && ViewOf(bound.EpiBinding) is EpiDataView view) BindField(c, view, bound.EpiBinding);
+                else if (c is IEpiBound bound && BaseTransaction.ViewOf(bound.EpiBinding) is EpiDataView view) BindField(c, view, bound.EpiBinding);
                 BindControls(c);
             }
         }
 
         void BindNavigation(EpiUltraComboPlus nav)
         {
-            var view = ViewOf(nav.EpiBinding);
+            var view = BaseTransaction.ViewOf(nav.EpiBinding);
             if (view == null) return;
-            string column = nav.EpiBinding.Substring(nav.EpiBinding.IndexOf('.') + 1);
+            string column = EpiTransaction.ColumnOf(nav.EpiBinding);
             nav.EpiCombo.BindingContext = BaseTransaction.BindingContext;
             nav.EpiCombo.DisplayMember = column;
             nav.EpiCombo.DataSource = view.dataView;
@@ -169,7 +162,7 @@ namespace Ice.Lib.Framework
 
         void BindGrid(EpiUltraGrid grid)
         {
-            var view = ViewOf(grid.EpiBinding);
+            var view = BaseTransaction.ViewOf(grid.EpiBinding);
             if (view == null) return;
             grids.Add(grid);
             grid.BindingContext = BaseTransaction.BindingContext;
@@ -185,14 +178,14 @@ namespace Ice.Lib.Framework
             grid.DataError += (s, e) =>
             {
                 e.ThrowException = false;
-                if (!(e.Exception is UIException) || e.Exception.Message != "") ExceptionBox.Show(e.Exception);
+                ExceptionBox.ShowUnlessSilent(e.Exception);
                 grid.CancelEdit();
             };
         }
 
         void BindField(Control c, EpiDataView view, string binding)
         {
-            var f = new FieldBinding { Control = c, View = view, Column = binding.Substring(binding.IndexOf('.') + 1) };
+            var f = new FieldBinding { Control = c, View = view, Column = EpiTransaction.ColumnOf(binding) };
             fields.Add(f);
             c.Enter += (s, e) => Entered(c, view);
             if (c is EpiButton button) { button.Click += (s, e) => { BaseTransaction.SetLastView(view); BaseTransaction.OnButtonClick(binding); }; return; }
@@ -236,7 +229,7 @@ namespace Ice.Lib.Framework
             }
             catch (Exception ex)
             {
-                if (!(ex is UIException) || ex.Message != "") ExceptionBox.Show(ex);
+                ExceptionBox.ShowUnlessSilent(ex);
             }
             RefreshFields(f.View);
             return true;
@@ -315,7 +308,7 @@ namespace Ice.Lib.Framework
             }
             foreach (var g in grids) { if (g.IsCurrentCellInEditMode) g.EndEdit(); }
             foreach (var v in BaseTransaction.Views)
-                try { v.CurrencyManager.EndCurrentEdit(); } catch (Exception ex) { if (ex.Message != "") ExceptionBox.Show(ex); v.CurrencyManager.CancelCurrentEdit(); }
+                try { v.CurrencyManager.EndCurrentEdit(); } catch (Exception ex) { ExceptionBox.ShowUnlessSilent(ex); v.CurrencyManager.CancelCurrentEdit(); }
         }
 
         /// <summary>The rows selected in the grids bound to the view.</summary>

@@ -78,6 +78,8 @@ namespace Ice.Lib.Framework
     {
         public enum ExceptionBoxIcon { Error, Information, Warning }
         public static void Show(Exception ex) { Show(ex, "Error", ExceptionBoxIcon.Error); }
+        /// <summary>Shows the exception unless it is a silent refusal (a UIException without a message).</summary>
+        internal static void ShowUnlessSilent(Exception ex) { if (!(ex is UIException) || ex.Message != "") Show(ex); }
         public static void Show(Exception ex, string caption, ExceptionBoxIcon icon)
         {
             HostDialogs.Show(new DialogRequest { Kind = icon == ExceptionBoxIcon.Error ? DialogKind.Exception : DialogKind.Message, Title = caption, Text = ex.Message });

@@ -39,8 +39,7 @@ namespace Ice.Lib.Framework
 
         public static RuleAction AddControlSettings(object sender, string epiBinding, SettingStyle style)
         {
-            int dot = epiBinding.IndexOf('.');
-            return new RuleAction { ViewName = epiBinding.Substring(0, dot), Columns = new[] { epiBinding.Substring(dot + 1) }, Enable = true };
+            return new RuleAction { ViewName = epiBinding.Substring(0, epiBinding.IndexOf('.')), Columns = new[] { EpiTransaction.ColumnOf(epiBinding) }, Enable = true };
         }
         public static RuleAction DisableRow(object sender, string viewName) { return DisableRow(sender, viewName, null); }
         public static RuleAction DisableRow(object sender, string viewName, string[] columns)
@@ -66,7 +65,7 @@ namespace Ice.Lib.Framework
             object value = left;
             if (left is string col)
             {
-                col = col.Substring(col.IndexOf('.') + 1);
+                col = EpiTransaction.ColumnOf(col);
                 value = row.Table.Columns.Contains(col) ? row[col] : null;
             }
             bool equal = Text(value) == Text(right);
@@ -215,6 +214,17 @@ namespace Ice.Lib.Framework
             set { lastView = value; }
         }
 
+        /// <summary>The view a binding names ("View" or "View.Column"), or null.</summary>
+        internal EpiDataView ViewOf(string binding)
+        {
+            if (string.IsNullOrEmpty(binding)) return null;
+            int dot = binding.IndexOf('.');
+            return EpiDataViews[dot < 0 ? binding : binding.Substring(0, dot)] as EpiDataView;
+        }
+
+        /// <summary>The column of a "View.Column" binding.</summary>
+        internal static string ColumnOf(string binding) { return binding.Substring(binding.IndexOf('.') + 1); }
+
         public virtual void TransactionLoad() { }
         protected virtual bool adapterGetByID(string id) { return false; }
         protected virtual void adapterGetRows(SearchOptions o, ref bool morePages) { }
@@ -270,7 +280,7 @@ namespace Ice.Lib.Framework
             }
             catch (UIException ex)
             {
-                if (ex.Message != "") ExceptionBox.Show(ex);
+                ExceptionBox.ShowUnlessSilent(ex);
                 return false;
             }
             lastView = view;
@@ -301,7 +311,7 @@ namespace Ice.Lib.Framework
             }
             catch (Exception ex)
             {
-                if (!(ex is UIException) || ex.Message != "") ExceptionBox.Show(ex);
+                ExceptionBox.ShowUnlessSilent(ex);
                 return false;
             }
             finally { updating--; }
@@ -445,12 +455,9 @@ namespace Ice.Lib.Framework
         public void NotifyAll() { NotifyAll(NotifyType.Initialize, MainDataView); }
         public void NotifyAll(NotifyType type, EpiDataView view)
         {
-            foreach (var v in Views.ToList())
-            {
-                v.ApplyFilter();
-                Changed(v);
-                v.RaiseNotification(new EpiNotifyArgs(this, v.Row, type));
-            }
+            // Changed on a view filters and refreshes its children in turn, so the top views suffice.
+            foreach (var v in Views.Where(x => x.Parent == null).ToList()) Changed(v);
+            foreach (var v in Views.ToList()) v.RaiseNotification(new EpiNotifyArgs(this, v.Row, type));
         }
 
         public void Dispose() { Dispose(true); }
