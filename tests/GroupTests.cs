@@ -95,6 +95,33 @@ public class GroupTests
             s.Click("RefreshTool");
             Assert.Equal(new DateTime(2027, 1, 5), s.Trans.PaymentStatementGrpView.CurrentDataRow["BillingDate"]);
 
+            // Undo drops a typed value not yet left.
+            s.Main.ActivateSheet("paymentProposal");
+            var due = Screen.Get<Control>(s.Main.paymentProposalPanel1, "dtDuedate");
+            var head = s.Trans.PaymentStatementHeadView.CurrentDataRow;
+            object dueDate = head["DueDate"];
+            string shown = due.Text;
+            due.Focus(); Screen.Pump();
+            due.Text = "01/20/2027";
+            s.Click("UndoTool");
+            Assert.Equal(shown, due.Text);
+            s.Form.SelectNextControl(due, true, true, true, true); Screen.Pump();
+            Assert.Equal(dueDate, head["DueDate"]);
+
+            // A cell committed with Enter stays unsaved, with the focus in the grid, and Esc undoes it.
+            s.Main.ActivateSheet("detail");
+            var grid = s.Main.detailPanel1.GrdList;
+            grid.Focus(); Screen.Pump();
+            grid.CurrentCell = grid.Rows[1].Cells["BillingNumber"];
+            grid.BeginEdit(true); Screen.Pump();
+            grid.EditingControl.Text = "PB-0002";
+            var enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            grid.EditingControl.PreProcessMessage(ref enter); Screen.Pump();
+            Assert.True(grid.ContainsFocus);
+            Assert.Equal("", Convert.ToString(Store.Current.Heads("G2026-11")[1]["BillingNumber"]));
+            Screen.Key(grid, Keys.Escape);
+            Assert.Equal("", Convert.ToString(grid.Rows[1].Cells["BillingNumber"].Value));
+
             s.Click("ClearTool");
             Assert.False(s.Trans.paymentStatementGrpHasRow());
             Assert.Empty(s.Trans.PaymentStatementHeadView.dataView.Cast<DataRowView>());

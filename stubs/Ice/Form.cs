@@ -311,6 +311,9 @@ namespace Ice.Lib.Framework
                 try { v.CurrencyManager.EndCurrentEdit(); } catch (Exception ex) { ExceptionBox.ShowUnlessSilent(ex); v.CurrencyManager.CancelCurrentEdit(); }
         }
 
+        /// <summary>Drops the fields' pending edits, so that they show their rows' values again.</summary>
+        internal void DropEdits() { foreach (var f in fields) f.Dirty = false; }
+
         /// <summary>The rows selected in the grids bound to the view.</summary>
         internal List<DataRowView> SelectedRowsOf(EpiDataView view)
         {

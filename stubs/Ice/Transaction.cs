@@ -348,6 +348,7 @@ namespace Ice.Lib.Framework
 
         public void Undo()
         {
+            Form?.DropEdits();
             foreach (var t in Views.Select(v => v.Table).Distinct())
             {
                 t.RejectChanges();

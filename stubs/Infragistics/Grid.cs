@@ -221,6 +221,14 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellBeginEdit(e);
         }
 
+        // Mono drops the editing control of a committed cell without taking the focus back, so the
+        // container moves it on to another control; the grid keeps it, as Windows Forms does.
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            if (e.Control.Focused) Focus();
+            base.OnControlRemoved(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewTextBoxColumn col
