@@ -123,6 +123,15 @@ public class StatementTests
             Assert.Empty(Store.Current.Lines("G2026-11", 101));
             Assert.NotNull(Store.Current.Head("G2026-11", 102));
             Assert.DoesNotContain(((EpiDataView)s.Trans.EpiDataViews["JPAPPerBillStmtDtl"]).Table.Rows.Cast<DataRow>(), r => (int)r["VendorNum"] == 101);
+
+            // AOI and BENI deleted together with BENI current: CHIKUMA, current once BENI is gone, keeps its lines
+            s.Click("GetSuppliersTool");
+            SelectHead(s, "BENI");
+            foreach (DataGridViewRow r in s.Main.detailPanel1.GrdList.Rows) r.Selected = (int)((DataRowView)r.DataBoundItem)["VendorNum"] < 103;
+            s.Click("DeleteTool");
+            Assert.Null(Store.Current.Head("G2026-11", 101));
+            Assert.Null(Store.Current.Head("G2026-11", 102));
+            Assert.Equal(Store.Current.Lines("G2026-11", 103).Length, ((EpiDataView)s.Trans.EpiDataViews["JPAPPerBillStmtDtl"]).Table.Rows.Cast<DataRow>().Count(r => (int)r["VendorNum"] == 103));
         }
     });
 

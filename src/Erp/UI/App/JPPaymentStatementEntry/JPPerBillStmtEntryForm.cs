@@ -955,12 +955,14 @@ namespace Erp.UI.App.JPPaymentStatementEntry
         
         //*  FORM BUTTONS
         protected override void OnClickSave() {
-            // Errors from the save are swallowed here, so the form stays open and its data stays
+            // Errors from the save are shown here, so the form stays open and its data stays
             // as it was after a failed save.
             try {
                 UpdateData();
             }
-            catch {}
+            catch (Exception ex) {
+                ExceptionBox.Show(ex);
+            }
         }
 
         protected override void OnClickRefresh() {

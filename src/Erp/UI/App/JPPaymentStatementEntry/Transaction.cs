@@ -348,7 +348,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 					// When a header is deleted, its vendor number is captured so that only that
 					// supplier's detail lines are dropped. For a group delete vendorNum stays
 					// empty, so every detail line of the group goes.
-					vendorNum = currentVendorNum().ToString();
+					vendorNum = oRow["VendorNum"].ToString();
 				}
 				rtnCode = adapter.Delete(oRow);
 				if (!(rtnCode))
@@ -417,8 +417,8 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 		}
 		/// <summary>
 		/// Returns true without adding anything if a new, unsaved header already exists. Otherwise
-		/// pending changes are saved first, and false is returned if the save or the confirmation
-		/// fails.
+		/// pending changes are saved first, and false is returned if the save, the confirmation or
+		/// the add fails.
 		/// </summary>
 		public bool GetNewJPAPPerBillStmtHead()
 		{
@@ -452,6 +452,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 				catch (Exception x)
 				{
 					ExceptionBox.Show(x);
+					return false;
 				}
 
 				// fire off Notification so change is propagated to grid...supposedly this is unnecessary, but it is required
