@@ -190,7 +190,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 		/// </summary>
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left = new System.ComponentModel.ComponentResourceManager(typeof(Erp.UI.App.JPPaymentStatementEntry.JPPerBillStmtEntryForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Erp.UI.App.JPPaymentStatementEntry.JPPerBillStmtEntryForm));
             Ice.Lib.Framework.EpiStyleSettings epiStyleSettings1 = new Ice.Lib.Framework.EpiStyleSettings();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel1 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel ultraStatusPanel2 = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
@@ -340,7 +340,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             this.epiTreeViewPanel1.HasSingleAttachNode = false;
             this.epiTreeViewPanel1.Location = new System.Drawing.Point(0, 18);
             this.epiTreeViewPanel1.Name = "epiTreeViewPanel1";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(this.epiTreeViewPanel1, "epiTreeViewPanel1");
+            resources.ApplyResources(this.epiTreeViewPanel1, "epiTreeViewPanel1");
             this.epiTreeViewPanel1.Size = new System.Drawing.Size(227, 424);
             this.epiTreeViewPanel1.TabIndex = 0;
             this.epiTreeViewPanel1.TabStop = false;
@@ -375,18 +375,18 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             this.baseStatusBar.Name = "baseStatusBar";
             ultraStatusPanel1.Key = "sbpStatus";
             ultraStatusPanel1.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Spring;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraStatusPanel1, "ultraStatusPanel1");
+            resources.ApplyResources(ultraStatusPanel1, "ultraStatusPanel1");
             ultraStatusPanel2.Key = "sbpCompany";
             ultraStatusPanel2.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraStatusPanel2, "ultraStatusPanel2");
+            resources.ApplyResources(ultraStatusPanel2, "ultraStatusPanel2");
             ultraStatusPanel3.Key = "sbpDate";
             ultraStatusPanel3.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
             ultraStatusPanel3.Style = Infragistics.Win.UltraWinStatusBar.PanelStyle.Date;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraStatusPanel3, "ultraStatusPanel3");
+            resources.ApplyResources(ultraStatusPanel3, "ultraStatusPanel3");
             ultraStatusPanel4.Key = "sbpTime";
             ultraStatusPanel4.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
             ultraStatusPanel4.Style = Infragistics.Win.UltraWinStatusBar.PanelStyle.Time;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraStatusPanel4, "ultraStatusPanel4");
+            resources.ApplyResources(ultraStatusPanel4, "ultraStatusPanel4");
             this.baseStatusBar.Panels.AddRange(new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel[] {
             ultraStatusPanel1,
             ultraStatusPanel2,
@@ -422,7 +422,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             popupMenuTool14,
             popupMenuTool15,
             popupMenuTool16});
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraToolbar1, "ultraToolbar1");
+            resources.ApplyResources(ultraToolbar1, "ultraToolbar1");
             ultraToolbar2.DockedColumn = 0;
             ultraToolbar2.DockedRow = 1;
             ultraToolbar2.FloatingSize = new System.Drawing.Size(210, 22);
@@ -440,20 +440,20 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             buttonTool28,
             buttonTool29,
             buttonTool30});
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraToolbar2, "ultraToolbar2");
+            resources.ApplyResources(ultraToolbar2, "ultraToolbar2");
             ultraToolbar3.DockedColumn = 0;
             ultraToolbar3.DockedRow = 2;
             controlContainerTool1.ControlName = "navControl";
             ultraToolbar3.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             buttonTool31,
             controlContainerTool1});
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(ultraToolbar3, "ultraToolbar3");
+            resources.ApplyResources(ultraToolbar3, "ultraToolbar3");
             this.baseToolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
             ultraToolbar1,
             ultraToolbar2,
             ultraToolbar3});
             popupMenuTool10_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool10_SharedProps.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool10_SharedProps.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
             popupMenuTool10_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             newToolButton1,
             saveToolButton1,
@@ -463,7 +463,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             exitToolButton1});
             popupMenuTool10_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool11_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool11_SharedProps.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool11_SharedProps.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
             cutToolButton1.InstanceProps.IsFirstInGroup = true;
             popupMenuTool11_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             undoToolButton1,
@@ -472,7 +472,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             pasteToolButton1});
             popupMenuTool11_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool16_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool16_SharedProps.SharedPropsInternal, "popupMenuTool12.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool16_SharedProps.SharedPropsInternal, "popupMenuTool12.SharedPropsInternal");
             popupMenuTool16_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             aboutToolButton1});
             popupMenuTool16_SharedProps.ForceApplyResources = "SharedPropsInternal";
@@ -480,61 +480,61 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             buttonTool22_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance21;
             appearance22.Image = 0;
             buttonTool22_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance22;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool22_SharedProps.SharedPropsInternal, "buttonTool22.SharedPropsInternal");
+            resources.ApplyResources(buttonTool22_SharedProps.SharedPropsInternal, "buttonTool22.SharedPropsInternal");
             buttonTool22_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance23.Image = 2;
             buttonTool23_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance23;
             appearance24.Image = 2;
             buttonTool23_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance24;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool23_SharedProps.SharedPropsInternal, "buttonTool23.SharedPropsInternal");
+            resources.ApplyResources(buttonTool23_SharedProps.SharedPropsInternal, "buttonTool23.SharedPropsInternal");
             buttonTool23_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance25.Image = 3;
             buttonTool24_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance25;
             appearance26.Image = 3;
             buttonTool24_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance26;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool24_SharedProps.SharedPropsInternal, "buttonTool24.SharedPropsInternal");
+            resources.ApplyResources(buttonTool24_SharedProps.SharedPropsInternal, "buttonTool24.SharedPropsInternal");
             buttonTool24_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlDel;
             buttonTool24_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool25_SharedProps.SharedPropsInternal, "buttonTool25.SharedPropsInternal");
+            resources.ApplyResources(buttonTool25_SharedProps.SharedPropsInternal, "buttonTool25.SharedPropsInternal");
             buttonTool25_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance27.Image = 4;
             buttonTool27_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance27;
             appearance28.Image = 4;
             buttonTool27_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance28;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool27_SharedProps.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
+            resources.ApplyResources(buttonTool27_SharedProps.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
             buttonTool27_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
             buttonTool27_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance29.Image = 5;
             buttonTool28_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance29;
             appearance30.Image = 5;
             buttonTool28_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance30;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool28_SharedProps.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
+            resources.ApplyResources(buttonTool28_SharedProps.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
             buttonTool28_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
             buttonTool28_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance31.Image = 6;
             buttonTool29_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance31;
             appearance32.Image = 6;
             buttonTool29_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance32;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool29_SharedProps.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
+            resources.ApplyResources(buttonTool29_SharedProps.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
             buttonTool29_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
             buttonTool29_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(aboutToolButton2.SharedPropsInternal, "buttonTool29.SharedPropsInternal");
+            resources.ApplyResources(aboutToolButton2.SharedPropsInternal, "buttonTool29.SharedPropsInternal");
             aboutToolButton2.ForceApplyResources = "SharedPropsInternal";
             appearance33.Image = 8;
             buttonTool30_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance33;
             appearance34.Image = 8;
             buttonTool30_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance34;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool30_SharedProps.SharedPropsInternal, "buttonTool30.SharedPropsInternal");
+            resources.ApplyResources(buttonTool30_SharedProps.SharedPropsInternal, "buttonTool30.SharedPropsInternal");
             buttonTool30_SharedProps.ForceApplyResources = "SharedPropsInternal";
             appearance35.Image = 7;
             buttonTool31_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance35;
             appearance36.Image = 7;
             buttonTool31_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance36;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool31_SharedProps.SharedPropsInternal, "buttonTool31.SharedPropsInternal");
+            resources.ApplyResources(buttonTool31_SharedProps.SharedPropsInternal, "buttonTool31.SharedPropsInternal");
             buttonTool31_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftP;
             buttonTool31_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool14_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool14_SharedProps.SharedPropsInternal, "popupMenuTool13.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool14_SharedProps.SharedPropsInternal, "popupMenuTool13.SharedPropsInternal");
             stateButtonTool2_SharedProps.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
             popupMenuTool14_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             stateButtonTool2_SharedProps,
@@ -544,37 +544,37 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             buttonTool42_SharedProps,
             buttonTool43_SharedProps});
             popupMenuTool14_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool50_SharedProps.SharedPropsInternal, "buttonTool37.SharedPropsInternal");
+            resources.ApplyResources(buttonTool50_SharedProps.SharedPropsInternal, "buttonTool37.SharedPropsInternal");
             buttonTool50_SharedProps.ForceApplyResources = "SharedPropsInternal";
             stateButtonTool1_SharedProps.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(stateButtonTool1_SharedProps.SharedPropsInternal, "stateButtonTool2.SharedPropsInternal");
+            resources.ApplyResources(stateButtonTool1_SharedProps.SharedPropsInternal, "stateButtonTool2.SharedPropsInternal");
             stateButtonTool1_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool38_SharedProps.SharedPropsInternal, "buttonTool38.SharedPropsInternal");
+            resources.ApplyResources(buttonTool38_SharedProps.SharedPropsInternal, "buttonTool38.SharedPropsInternal");
             buttonTool38_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(transUIUtilToolButton1.SharedPropsInternal, "buttonTool39.SharedPropsInternal");
+            resources.ApplyResources(transUIUtilToolButton1.SharedPropsInternal, "buttonTool39.SharedPropsInternal");
             transUIUtilToolButton1.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(refreshTranslationToolButton1.SharedPropsInternal, "buttonTool40.SharedPropsInternal");
+            resources.ApplyResources(refreshTranslationToolButton1.SharedPropsInternal, "buttonTool40.SharedPropsInternal");
             refreshTranslationToolButton1.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(optionsToolButton1.SharedPropsInternal, "buttonTool41.SharedPropsInternal");
+            resources.ApplyResources(optionsToolButton1.SharedPropsInternal, "buttonTool41.SharedPropsInternal");
             optionsToolButton1.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(primarySearchToolButton1.SharedPropsInternal, "buttonTool42.SharedPropsInternal");
+            resources.ApplyResources(primarySearchToolButton1.SharedPropsInternal, "buttonTool42.SharedPropsInternal");
             primarySearchToolButton1.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool43_SharedProps1.SharedPropsInternal, "buttonTool43.SharedPropsInternal");
+            resources.ApplyResources(buttonTool43_SharedProps1.SharedPropsInternal, "buttonTool43.SharedPropsInternal");
             buttonTool43_SharedProps1.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool17_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
             controlContainerTool1_SharedProps.ControlName = "navControl";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(controlContainerTool1_SharedProps.SharedPropsInternal, "controlContainerTool2.SharedPropsInternal");
+            resources.ApplyResources(controlContainerTool1_SharedProps.SharedPropsInternal, "controlContainerTool2.SharedPropsInternal");
             controlContainerTool1_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool12_SharedProps1.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool12_SharedProps1.SharedPropsInternal, "popupMenuTool15.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool12_SharedProps1.SharedPropsInternal, "popupMenuTool15.SharedPropsInternal");
             popupMenuTool12_SharedProps1.SharedPropsInternal.Visible = false;
             popupMenuTool12_SharedProps1.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool13_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool13_SharedProps.SharedPropsInternal, "popupMenuTool16.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool13_SharedProps.SharedPropsInternal, "popupMenuTool16.SharedPropsInternal");
             popupMenuTool13_SharedProps.SharedPropsInternal.Visible = false;
             popupMenuTool13_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool15_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool15_SharedProps.SharedPropsInternal, "popupMenuTool17.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool15_SharedProps.SharedPropsInternal, "popupMenuTool17.SharedPropsInternal");
             popupMenuTool15_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             controlContainerTool2,
             buttonTool44,
@@ -583,40 +583,40 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             popupMenuTool15_SharedProps.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool18_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
             popupMenuTool18_SharedProps.SharedPropsInternal.Visible = false;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool44_SharedProps.SharedPropsInternal, "buttonTool44.SharedPropsInternal");
+            resources.ApplyResources(buttonTool44_SharedProps.SharedPropsInternal, "buttonTool44.SharedPropsInternal");
             buttonTool44_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlZ;
             buttonTool44_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool46_SharedProps.SharedPropsInternal, "buttonTool46.SharedPropsInternal");
+            resources.ApplyResources(buttonTool46_SharedProps.SharedPropsInternal, "buttonTool46.SharedPropsInternal");
             buttonTool46_SharedProps.SharedPropsInternal.Enabled = false;
             buttonTool46_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool50_SharedProps1.SharedPropsInternal, "buttonTool50.SharedPropsInternal");
+            resources.ApplyResources(buttonTool50_SharedProps1.SharedPropsInternal, "buttonTool50.SharedPropsInternal");
             buttonTool50_SharedProps1.SharedPropsInternal.Enabled = false;
             buttonTool50_SharedProps1.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool51_SharedProps.SharedPropsInternal, "buttonTool51.SharedPropsInternal");
+            resources.ApplyResources(buttonTool51_SharedProps.SharedPropsInternal, "buttonTool51.SharedPropsInternal");
             buttonTool51_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(comboBoxTool2.SharedPropsInternal, "comboBoxTool2.SharedPropsInternal");
+            resources.ApplyResources(comboBoxTool2.SharedPropsInternal, "comboBoxTool2.SharedPropsInternal");
             comboBoxTool2.ValueList = valueList1;
             comboBoxTool2.ForceApplyResources = "SharedPropsInternal";
             controlContainerTool4_SharedProps.SharedPropsInternal.AllowMultipleInstances = true;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(controlContainerTool4_SharedProps.SharedPropsInternal, "controlContainerTool4.SharedPropsInternal");
+            resources.ApplyResources(controlContainerTool4_SharedProps.SharedPropsInternal, "controlContainerTool4.SharedPropsInternal");
             controlContainerTool4_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool20_SharedProps.SharedPropsInternal, "popupMenuTool20.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool20_SharedProps.SharedPropsInternal, "popupMenuTool20.SharedPropsInternal");
             popupMenuTool20_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool53_SharedProps.SharedPropsInternal, "buttonTool53.SharedPropsInternal");
+            resources.ApplyResources(buttonTool53_SharedProps.SharedPropsInternal, "buttonTool53.SharedPropsInternal");
             buttonTool53_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool22_SharedProps.SharedPropsInternal, "popupMenuTool22.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool22_SharedProps.SharedPropsInternal, "popupMenuTool22.SharedPropsInternal");
             popupMenuTool22_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool56_SharedProps.SharedPropsInternal, "buttonTool56.SharedPropsInternal");
+            resources.ApplyResources(buttonTool56_SharedProps.SharedPropsInternal, "buttonTool56.SharedPropsInternal");
             buttonTool56_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(popupMenuTool24_SharedProps.SharedPropsInternal, "popupMenuTool24.SharedPropsInternal");
+            resources.ApplyResources(popupMenuTool24_SharedProps.SharedPropsInternal, "popupMenuTool24.SharedPropsInternal");
             popupMenuTool24_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             printToolButton21,
             printToolButton22});
             popupMenuTool24_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool55_SharedProps.SharedPropsInternal, "buttonTool55.SharedPropsInternal");
+            resources.ApplyResources(buttonTool55_SharedProps.SharedPropsInternal, "buttonTool55.SharedPropsInternal");
             buttonTool55_SharedProps.SharedPropsInternal.Enabled = false;
             buttonTool55_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(buttonTool60_SharedProps.SharedPropsInternal, "buttonTool60.SharedPropsInternal");
+            resources.ApplyResources(buttonTool60_SharedProps.SharedPropsInternal, "buttonTool60.SharedPropsInternal");
             buttonTool60_SharedProps.SharedPropsInternal.Enabled = false;
             buttonTool60_SharedProps.ForceApplyResources = "SharedPropsInternal";
             this.baseToolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
@@ -702,7 +702,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             dockableControlPane1.Key = "TreeView";
             dockableControlPane1.OriginalControlBounds = new System.Drawing.Rectangle(168, 64, 150, 150);
             dockableControlPane1.Size = new System.Drawing.Size(100, 100);
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(dockableControlPane1, "dockableControlPane1");
+            resources.ApplyResources(dockableControlPane1, "dockableControlPane1");
             dockAreaPane3.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane1});
             dockAreaPane3.Size = new System.Drawing.Size(227, 442);
@@ -710,7 +710,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             dockableControlPane2.Control = this.mainPanel1;
             dockableControlPane2.OriginalControlBounds = new System.Drawing.Rectangle(72, 40, 552, 312);
             dockableControlPane2.Size = new System.Drawing.Size(560, 486);
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(dockableControlPane2, "dockableControlPane2");
+            resources.ApplyResources(dockableControlPane2, "dockableControlPane2");
             dockAreaPane4.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane2});
             dockAreaPane4.Size = new System.Drawing.Size(560, 442);
@@ -836,7 +836,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             this.EpiGuid = "2dcd1674-5e34-4d98-b493-c75747027376";
             this.Name = "JPPerBillStmtEntryForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            JPPerBillStmtEntryForm_Toolbars_Dock_Area_Left.ApplyResources(this, "$this");
+            resources.ApplyResources(this, "$this");
             ((System.ComponentModel.ISupportInitialize)(this.baseStatusBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.baseToolbarsManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.baseDockManager)).EndInit();
