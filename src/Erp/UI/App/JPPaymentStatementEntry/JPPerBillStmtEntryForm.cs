@@ -219,87 +219,87 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Navigation Toolbar");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool31 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrimarySearchTool");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("NavigationTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool10_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool fileMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
             Infragistics.Win.UltraWinToolbars.ButtonTool newToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool saveToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool deleteToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool printToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool printPreviewToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool exitToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool11_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("EditMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool editMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("EditMenu");
             Infragistics.Win.UltraWinToolbars.ButtonTool undoToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("UndoTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool cutToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool copyToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool pasteToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool16_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool helpMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
             Infragistics.Win.UltraWinToolbars.ButtonTool aboutToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool22_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool newTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("NewTool");
             Infragistics.Win.Appearance appearance21 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance22 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool23_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool saveTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveTool");
             Infragistics.Win.Appearance appearance23 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance24 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool24_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool deleteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("DeleteTool");
             Infragistics.Win.Appearance appearance25 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance26 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool25_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool27_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool exitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ExitTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool cutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("CutTool");
             Infragistics.Win.Appearance appearance27 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance28 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool28_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool copyTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("CopyTool");
             Infragistics.Win.Appearance appearance29 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance30 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool29_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool pasteTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PasteTool");
             Infragistics.Win.Appearance appearance31 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance32 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool aboutToolButton2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool30_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool aboutTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("AboutTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintTool");
             Infragistics.Win.Appearance appearance33 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance34 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool31_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printPreviewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPreviewTool");
             Infragistics.Win.Appearance appearance35 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance36 = new Infragistics.Win.Appearance();
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool14_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ToolsMenu");
-            Infragistics.Win.UltraWinToolbars.StateButtonTool stateButtonTool2_SharedProps = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool37_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool40_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool41_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("RefreshTranslationTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool42_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("OptionsTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool43_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("ResetLayoutsTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool50_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
-            Infragistics.Win.UltraWinToolbars.StateButtonTool stateButtonTool1_SharedProps = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool38_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("logoTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool toolsMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ToolsMenu");
+            Infragistics.Win.UltraWinToolbars.StateButtonTool customizeToolButton1 = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
+            Infragistics.Win.UltraWinToolbars.ButtonTool saveCustomToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool transUIUtilToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool refreshTranslationToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("RefreshTranslationTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool optionsToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("OptionsTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool primarySearchToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrimarySearchTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool43_SharedProps1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ResetLayoutsTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool17_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("NewMenuTool");
-            Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool1_SharedProps = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("NavigationTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool12_SharedProps1 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ViewMenu");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool13_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FavoritesMenu");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool15_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ActionsMenu");
+            Infragistics.Win.UltraWinToolbars.ButtonTool resetLayoutsToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("ResetLayoutsTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool saveCustomTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SaveCustomTool");
+            Infragistics.Win.UltraWinToolbars.StateButtonTool customizeTool = new Infragistics.Win.UltraWinToolbars.StateButtonTool("CustomizeTool", "");
+            Infragistics.Win.UltraWinToolbars.ButtonTool logoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("logoTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool transUIUtilTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("TransUIUtilTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool refreshTranslationTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("RefreshTranslationTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool optionsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("OptionsTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool primarySearchTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrimarySearchTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool resetLayoutsTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("ResetLayoutsTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool newMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("NewMenuTool");
+            Infragistics.Win.UltraWinToolbars.ControlContainerTool navigationTool = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("NavigationTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool viewMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ViewMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool favoritesMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FavoritesMenu");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool actionsMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ActionsMenu");
             Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool2 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("FontListTool1");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool44 = new Infragistics.Win.UltraWinToolbars.ButtonTool("GetSuppliersTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool45 = new Infragistics.Win.UltraWinToolbars.ButtonTool("RegenTool");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool19 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("StatementTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool18_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("SaveMenuTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool44_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("UndoTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool46_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("GetSuppliersTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool50_SharedProps1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("RegenTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool51_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("DueDateShiftTool");
-            Infragistics.Win.UltraWinToolbars.ComboBoxTool comboBoxTool2 = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxTool1");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool saveMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("SaveMenuTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool undoTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("UndoTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool getSuppliersTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("GetSuppliersTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool regenTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("RegenTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool dueDateShiftTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("DueDateShiftTool");
+            Infragistics.Win.UltraWinToolbars.ComboBoxTool comboBoxTool1 = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("ComboBoxTool1");
             Infragistics.Win.ValueList valueList1 = new Infragistics.Win.ValueList(0);
-            Infragistics.Win.UltraWinToolbars.ControlContainerTool controlContainerTool4_SharedProps = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("FontListTool1");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool20_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("GroupTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool53_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("SynchronizeGrpTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool22_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("SupplierTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool56_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("SynchronizeCustTool");
-            Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool24_SharedProps = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("StatementTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool55_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPropStmtTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool60_SharedProps = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintFinalStmtTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool printToolButton21 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPropStmtTool");
-            Infragistics.Win.UltraWinToolbars.ButtonTool printToolButton22 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintFinalStmtTool");
+            Infragistics.Win.UltraWinToolbars.ControlContainerTool fontListTool1 = new Infragistics.Win.UltraWinToolbars.ControlContainerTool("FontListTool1");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool groupTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("GroupTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool synchronizeGrpTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SynchronizeGrpTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool supplierTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("SupplierTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool synchronizeCustTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SynchronizeCustTool");
+            Infragistics.Win.UltraWinToolbars.PopupMenuTool statementTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("StatementTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printPropStmtTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPropStmtTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printFinalStmtTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintFinalStmtTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printPropStmtToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintPropStmtTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool printFinalStmtToolButton1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("PrintFinalStmtTool");
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane3 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft, new System.Guid("380ff2ce-a7b3-4107-8cea-14f6e3ff5466"));
             Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("fed00ec8-6d11-4d4d-b994-660551080333"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("380ff2ce-a7b3-4107-8cea-14f6e3ff5466"), -1);
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane4 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedRight, new System.Guid("c0742d08-5664-4b80-b450-b4574f087704"));
@@ -452,215 +452,215 @@ namespace Erp.UI.App.JPPaymentStatementEntry
             ultraToolbar1,
             ultraToolbar2,
             ultraToolbar3});
-            popupMenuTool10_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool10_SharedProps.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
-            popupMenuTool10_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            fileMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(fileMenu.SharedPropsInternal, "popupMenuTool10.SharedPropsInternal");
+            fileMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             newToolButton1,
             saveToolButton1,
             deleteToolButton1,
             printToolButton1,
             printPreviewToolButton1,
             exitToolButton1});
-            popupMenuTool10_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool11_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool11_SharedProps.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
+            fileMenu.ForceApplyResources = "SharedPropsInternal";
+            editMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(editMenu.SharedPropsInternal, "popupMenuTool11.SharedPropsInternal");
             cutToolButton1.InstanceProps.IsFirstInGroup = true;
-            popupMenuTool11_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            editMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             undoToolButton1,
             cutToolButton1,
             copyToolButton1,
             pasteToolButton1});
-            popupMenuTool11_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool16_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool16_SharedProps.SharedPropsInternal, "popupMenuTool12.SharedPropsInternal");
-            popupMenuTool16_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            editMenu.ForceApplyResources = "SharedPropsInternal";
+            helpMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(helpMenu.SharedPropsInternal, "popupMenuTool12.SharedPropsInternal");
+            helpMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             aboutToolButton1});
-            popupMenuTool16_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            helpMenu.ForceApplyResources = "SharedPropsInternal";
             appearance21.Image = 0;
-            buttonTool22_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance21;
+            newTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance21;
             appearance22.Image = 0;
-            buttonTool22_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance22;
-            resources.ApplyResources(buttonTool22_SharedProps.SharedPropsInternal, "buttonTool22.SharedPropsInternal");
-            buttonTool22_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            newTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance22;
+            resources.ApplyResources(newTool.SharedPropsInternal, "buttonTool22.SharedPropsInternal");
+            newTool.ForceApplyResources = "SharedPropsInternal";
             appearance23.Image = 2;
-            buttonTool23_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance23;
+            saveTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance23;
             appearance24.Image = 2;
-            buttonTool23_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance24;
-            resources.ApplyResources(buttonTool23_SharedProps.SharedPropsInternal, "buttonTool23.SharedPropsInternal");
-            buttonTool23_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            saveTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance24;
+            resources.ApplyResources(saveTool.SharedPropsInternal, "buttonTool23.SharedPropsInternal");
+            saveTool.ForceApplyResources = "SharedPropsInternal";
             appearance25.Image = 3;
-            buttonTool24_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance25;
+            deleteTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance25;
             appearance26.Image = 3;
-            buttonTool24_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance26;
-            resources.ApplyResources(buttonTool24_SharedProps.SharedPropsInternal, "buttonTool24.SharedPropsInternal");
-            buttonTool24_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlDel;
-            buttonTool24_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool25_SharedProps.SharedPropsInternal, "buttonTool25.SharedPropsInternal");
-            buttonTool25_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            deleteTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance26;
+            resources.ApplyResources(deleteTool.SharedPropsInternal, "buttonTool24.SharedPropsInternal");
+            deleteTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlDel;
+            deleteTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(exitTool.SharedPropsInternal, "buttonTool25.SharedPropsInternal");
+            exitTool.ForceApplyResources = "SharedPropsInternal";
             appearance27.Image = 4;
-            buttonTool27_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance27;
+            cutTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance27;
             appearance28.Image = 4;
-            buttonTool27_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance28;
-            resources.ApplyResources(buttonTool27_SharedProps.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
-            buttonTool27_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
-            buttonTool27_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            cutTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance28;
+            resources.ApplyResources(cutTool.SharedPropsInternal, "buttonTool26.SharedPropsInternal");
+            cutTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
+            cutTool.ForceApplyResources = "SharedPropsInternal";
             appearance29.Image = 5;
-            buttonTool28_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance29;
+            copyTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance29;
             appearance30.Image = 5;
-            buttonTool28_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance30;
-            resources.ApplyResources(buttonTool28_SharedProps.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
-            buttonTool28_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
-            buttonTool28_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            copyTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance30;
+            resources.ApplyResources(copyTool.SharedPropsInternal, "buttonTool27.SharedPropsInternal");
+            copyTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
+            copyTool.ForceApplyResources = "SharedPropsInternal";
             appearance31.Image = 6;
-            buttonTool29_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance31;
+            pasteTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance31;
             appearance32.Image = 6;
-            buttonTool29_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance32;
-            resources.ApplyResources(buttonTool29_SharedProps.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
-            buttonTool29_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
-            buttonTool29_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(aboutToolButton2.SharedPropsInternal, "buttonTool29.SharedPropsInternal");
-            aboutToolButton2.ForceApplyResources = "SharedPropsInternal";
+            pasteTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance32;
+            resources.ApplyResources(pasteTool.SharedPropsInternal, "buttonTool28.SharedPropsInternal");
+            pasteTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
+            pasteTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(aboutTool.SharedPropsInternal, "buttonTool29.SharedPropsInternal");
+            aboutTool.ForceApplyResources = "SharedPropsInternal";
             appearance33.Image = 8;
-            buttonTool30_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance33;
+            printTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance33;
             appearance34.Image = 8;
-            buttonTool30_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance34;
-            resources.ApplyResources(buttonTool30_SharedProps.SharedPropsInternal, "buttonTool30.SharedPropsInternal");
-            buttonTool30_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            printTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance34;
+            resources.ApplyResources(printTool.SharedPropsInternal, "buttonTool30.SharedPropsInternal");
+            printTool.ForceApplyResources = "SharedPropsInternal";
             appearance35.Image = 7;
-            buttonTool31_SharedProps.SharedPropsInternal.AppearancesLarge.Appearance = appearance35;
+            printPreviewTool.SharedPropsInternal.AppearancesLarge.Appearance = appearance35;
             appearance36.Image = 7;
-            buttonTool31_SharedProps.SharedPropsInternal.AppearancesSmall.Appearance = appearance36;
-            resources.ApplyResources(buttonTool31_SharedProps.SharedPropsInternal, "buttonTool31.SharedPropsInternal");
-            buttonTool31_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftP;
-            buttonTool31_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool14_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool14_SharedProps.SharedPropsInternal, "popupMenuTool13.SharedPropsInternal");
-            stateButtonTool2_SharedProps.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
-            popupMenuTool14_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            stateButtonTool2_SharedProps,
-            buttonTool37_SharedProps,
-            buttonTool40_SharedProps,
-            buttonTool41_SharedProps,
-            buttonTool42_SharedProps,
-            buttonTool43_SharedProps});
-            popupMenuTool14_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool50_SharedProps.SharedPropsInternal, "buttonTool37.SharedPropsInternal");
-            buttonTool50_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            stateButtonTool1_SharedProps.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
-            resources.ApplyResources(stateButtonTool1_SharedProps.SharedPropsInternal, "stateButtonTool2.SharedPropsInternal");
-            stateButtonTool1_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool38_SharedProps.SharedPropsInternal, "buttonTool38.SharedPropsInternal");
-            buttonTool38_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(transUIUtilToolButton1.SharedPropsInternal, "buttonTool39.SharedPropsInternal");
-            transUIUtilToolButton1.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(refreshTranslationToolButton1.SharedPropsInternal, "buttonTool40.SharedPropsInternal");
-            refreshTranslationToolButton1.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(optionsToolButton1.SharedPropsInternal, "buttonTool41.SharedPropsInternal");
-            optionsToolButton1.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(primarySearchToolButton1.SharedPropsInternal, "buttonTool42.SharedPropsInternal");
-            primarySearchToolButton1.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool43_SharedProps1.SharedPropsInternal, "buttonTool43.SharedPropsInternal");
-            buttonTool43_SharedProps1.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool17_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
-            controlContainerTool1_SharedProps.ControlName = "navControl";
-            resources.ApplyResources(controlContainerTool1_SharedProps.SharedPropsInternal, "controlContainerTool2.SharedPropsInternal");
-            controlContainerTool1_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool12_SharedProps1.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool12_SharedProps1.SharedPropsInternal, "popupMenuTool15.SharedPropsInternal");
-            popupMenuTool12_SharedProps1.SharedPropsInternal.Visible = false;
-            popupMenuTool12_SharedProps1.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool13_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool13_SharedProps.SharedPropsInternal, "popupMenuTool16.SharedPropsInternal");
-            popupMenuTool13_SharedProps.SharedPropsInternal.Visible = false;
-            popupMenuTool13_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool15_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
-            resources.ApplyResources(popupMenuTool15_SharedProps.SharedPropsInternal, "popupMenuTool17.SharedPropsInternal");
-            popupMenuTool15_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            printPreviewTool.SharedPropsInternal.AppearancesSmall.Appearance = appearance36;
+            resources.ApplyResources(printPreviewTool.SharedPropsInternal, "buttonTool31.SharedPropsInternal");
+            printPreviewTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftP;
+            printPreviewTool.ForceApplyResources = "SharedPropsInternal";
+            toolsMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(toolsMenu.SharedPropsInternal, "popupMenuTool13.SharedPropsInternal");
+            customizeToolButton1.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
+            toolsMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            customizeToolButton1,
+            saveCustomToolButton1,
+            transUIUtilToolButton1,
+            refreshTranslationToolButton1,
+            optionsToolButton1,
+            resetLayoutsToolButton1});
+            toolsMenu.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(saveCustomTool.SharedPropsInternal, "buttonTool37.SharedPropsInternal");
+            saveCustomTool.ForceApplyResources = "SharedPropsInternal";
+            customizeTool.MenuDisplayStyle = Infragistics.Win.UltraWinToolbars.StateButtonMenuDisplayStyle.DisplayToolImage;
+            resources.ApplyResources(customizeTool.SharedPropsInternal, "stateButtonTool2.SharedPropsInternal");
+            customizeTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(logoTool.SharedPropsInternal, "buttonTool38.SharedPropsInternal");
+            logoTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(transUIUtilTool.SharedPropsInternal, "buttonTool39.SharedPropsInternal");
+            transUIUtilTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(refreshTranslationTool.SharedPropsInternal, "buttonTool40.SharedPropsInternal");
+            refreshTranslationTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(optionsTool.SharedPropsInternal, "buttonTool41.SharedPropsInternal");
+            optionsTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(primarySearchTool.SharedPropsInternal, "buttonTool42.SharedPropsInternal");
+            primarySearchTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(resetLayoutsTool.SharedPropsInternal, "buttonTool43.SharedPropsInternal");
+            resetLayoutsTool.ForceApplyResources = "SharedPropsInternal";
+            newMenuTool.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
+            navigationTool.ControlName = "navControl";
+            resources.ApplyResources(navigationTool.SharedPropsInternal, "controlContainerTool2.SharedPropsInternal");
+            navigationTool.ForceApplyResources = "SharedPropsInternal";
+            viewMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(viewMenu.SharedPropsInternal, "popupMenuTool15.SharedPropsInternal");
+            viewMenu.SharedPropsInternal.Visible = false;
+            viewMenu.ForceApplyResources = "SharedPropsInternal";
+            favoritesMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(favoritesMenu.SharedPropsInternal, "popupMenuTool16.SharedPropsInternal");
+            favoritesMenu.SharedPropsInternal.Visible = false;
+            favoritesMenu.ForceApplyResources = "SharedPropsInternal";
+            actionsMenu.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Standard;
+            resources.ApplyResources(actionsMenu.SharedPropsInternal, "popupMenuTool17.SharedPropsInternal");
+            actionsMenu.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             controlContainerTool2,
             buttonTool44,
             buttonTool45,
             popupMenuTool19});
-            popupMenuTool15_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            popupMenuTool18_SharedProps.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
-            popupMenuTool18_SharedProps.SharedPropsInternal.Visible = false;
-            resources.ApplyResources(buttonTool44_SharedProps.SharedPropsInternal, "buttonTool44.SharedPropsInternal");
-            buttonTool44_SharedProps.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlZ;
-            buttonTool44_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool46_SharedProps.SharedPropsInternal, "buttonTool46.SharedPropsInternal");
-            buttonTool46_SharedProps.SharedPropsInternal.Enabled = false;
-            buttonTool46_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool50_SharedProps1.SharedPropsInternal, "buttonTool50.SharedPropsInternal");
-            buttonTool50_SharedProps1.SharedPropsInternal.Enabled = false;
-            buttonTool50_SharedProps1.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool51_SharedProps.SharedPropsInternal, "buttonTool51.SharedPropsInternal");
-            buttonTool51_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(comboBoxTool2.SharedPropsInternal, "comboBoxTool2.SharedPropsInternal");
-            comboBoxTool2.ValueList = valueList1;
-            comboBoxTool2.ForceApplyResources = "SharedPropsInternal";
-            controlContainerTool4_SharedProps.SharedPropsInternal.AllowMultipleInstances = true;
-            resources.ApplyResources(controlContainerTool4_SharedProps.SharedPropsInternal, "controlContainerTool4.SharedPropsInternal");
-            controlContainerTool4_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(popupMenuTool20_SharedProps.SharedPropsInternal, "popupMenuTool20.SharedPropsInternal");
-            popupMenuTool20_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool53_SharedProps.SharedPropsInternal, "buttonTool53.SharedPropsInternal");
-            buttonTool53_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(popupMenuTool22_SharedProps.SharedPropsInternal, "popupMenuTool22.SharedPropsInternal");
-            popupMenuTool22_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool56_SharedProps.SharedPropsInternal, "buttonTool56.SharedPropsInternal");
-            buttonTool56_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(popupMenuTool24_SharedProps.SharedPropsInternal, "popupMenuTool24.SharedPropsInternal");
-            popupMenuTool24_SharedProps.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            printToolButton21,
-            printToolButton22});
-            popupMenuTool24_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool55_SharedProps.SharedPropsInternal, "buttonTool55.SharedPropsInternal");
-            buttonTool55_SharedProps.SharedPropsInternal.Enabled = false;
-            buttonTool55_SharedProps.ForceApplyResources = "SharedPropsInternal";
-            resources.ApplyResources(buttonTool60_SharedProps.SharedPropsInternal, "buttonTool60.SharedPropsInternal");
-            buttonTool60_SharedProps.SharedPropsInternal.Enabled = false;
-            buttonTool60_SharedProps.ForceApplyResources = "SharedPropsInternal";
+            actionsMenu.ForceApplyResources = "SharedPropsInternal";
+            saveMenuTool.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.Segmented;
+            saveMenuTool.SharedPropsInternal.Visible = false;
+            resources.ApplyResources(undoTool.SharedPropsInternal, "buttonTool44.SharedPropsInternal");
+            undoTool.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlZ;
+            undoTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(getSuppliersTool.SharedPropsInternal, "buttonTool46.SharedPropsInternal");
+            getSuppliersTool.SharedPropsInternal.Enabled = false;
+            getSuppliersTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(regenTool.SharedPropsInternal, "buttonTool50.SharedPropsInternal");
+            regenTool.SharedPropsInternal.Enabled = false;
+            regenTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(dueDateShiftTool.SharedPropsInternal, "buttonTool51.SharedPropsInternal");
+            dueDateShiftTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(comboBoxTool1.SharedPropsInternal, "comboBoxTool2.SharedPropsInternal");
+            comboBoxTool1.ValueList = valueList1;
+            comboBoxTool1.ForceApplyResources = "SharedPropsInternal";
+            fontListTool1.SharedPropsInternal.AllowMultipleInstances = true;
+            resources.ApplyResources(fontListTool1.SharedPropsInternal, "controlContainerTool4.SharedPropsInternal");
+            fontListTool1.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(groupTool.SharedPropsInternal, "popupMenuTool20.SharedPropsInternal");
+            groupTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(synchronizeGrpTool.SharedPropsInternal, "buttonTool53.SharedPropsInternal");
+            synchronizeGrpTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(supplierTool.SharedPropsInternal, "popupMenuTool22.SharedPropsInternal");
+            supplierTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(synchronizeCustTool.SharedPropsInternal, "buttonTool56.SharedPropsInternal");
+            synchronizeCustTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(statementTool.SharedPropsInternal, "popupMenuTool24.SharedPropsInternal");
+            statementTool.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            printPropStmtToolButton1,
+            printFinalStmtToolButton1});
+            statementTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(printPropStmtTool.SharedPropsInternal, "buttonTool55.SharedPropsInternal");
+            printPropStmtTool.SharedPropsInternal.Enabled = false;
+            printPropStmtTool.ForceApplyResources = "SharedPropsInternal";
+            resources.ApplyResources(printFinalStmtTool.SharedPropsInternal, "buttonTool60.SharedPropsInternal");
+            printFinalStmtTool.SharedPropsInternal.Enabled = false;
+            printFinalStmtTool.ForceApplyResources = "SharedPropsInternal";
             this.baseToolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            popupMenuTool10_SharedProps,
-            popupMenuTool11_SharedProps,
-            popupMenuTool16_SharedProps,
-            buttonTool22_SharedProps,
-            buttonTool23_SharedProps,
-            buttonTool24_SharedProps,
-            buttonTool25_SharedProps,
-            buttonTool27_SharedProps,
-            buttonTool28_SharedProps,
-            buttonTool29_SharedProps,
-            aboutToolButton2,
-            buttonTool30_SharedProps,
-            buttonTool31_SharedProps,
-            popupMenuTool14_SharedProps,
-            buttonTool50_SharedProps,
-            stateButtonTool1_SharedProps,
-            buttonTool38_SharedProps,
-            transUIUtilToolButton1,
-            refreshTranslationToolButton1,
-            optionsToolButton1,
-            primarySearchToolButton1,
-            buttonTool43_SharedProps1,
-            popupMenuTool17_SharedProps,
-            controlContainerTool1_SharedProps,
-            popupMenuTool12_SharedProps1,
-            popupMenuTool13_SharedProps,
-            popupMenuTool15_SharedProps,
-            popupMenuTool18_SharedProps,
-            buttonTool44_SharedProps,
-            buttonTool46_SharedProps,
-            buttonTool50_SharedProps1,
-            buttonTool51_SharedProps,
-            comboBoxTool2,
-            controlContainerTool4_SharedProps,
-            popupMenuTool20_SharedProps,
-            buttonTool53_SharedProps,
-            popupMenuTool22_SharedProps,
-            buttonTool56_SharedProps,
-            popupMenuTool24_SharedProps,
-            buttonTool55_SharedProps,
-            buttonTool60_SharedProps});
+            fileMenu,
+            editMenu,
+            helpMenu,
+            newTool,
+            saveTool,
+            deleteTool,
+            exitTool,
+            cutTool,
+            copyTool,
+            pasteTool,
+            aboutTool,
+            printTool,
+            printPreviewTool,
+            toolsMenu,
+            saveCustomTool,
+            customizeTool,
+            logoTool,
+            transUIUtilTool,
+            refreshTranslationTool,
+            optionsTool,
+            primarySearchTool,
+            resetLayoutsTool,
+            newMenuTool,
+            navigationTool,
+            viewMenu,
+            favoritesMenu,
+            actionsMenu,
+            saveMenuTool,
+            undoTool,
+            getSuppliersTool,
+            regenTool,
+            dueDateShiftTool,
+            comboBoxTool1,
+            fontListTool1,
+            groupTool,
+            synchronizeGrpTool,
+            supplierTool,
+            synchronizeCustTool,
+            statementTool,
+            printPropStmtTool,
+            printFinalStmtTool});
             // 
             // _VelvoraForm_Toolbars_Dock_Area_Right
             // 
