@@ -120,7 +120,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
                     if (!key.Equals("detail", StringComparison.InvariantCultureIgnoreCase) && 
                         !key.Equals("list", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        (this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.detailPanel1) as Infragistics.Win.UltraWinDock.DockablePaneBase).Activate();
+                        this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.detailPanel1).Activate();
                     }
                     break;
                 case "JPAPPerBillStmtHead":
@@ -128,7 +128,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
                     // shows the current head row.
                     if (!key.Equals("paymentProposal", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        (this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.paymentProposalPanel1) as Infragistics.Win.UltraWinDock.DockablePaneBase).Activate();
+                        this.mainPanel1.baseDockManager.PaneFromControl(this.mainPanel1.paymentProposalPanel1).Activate();
                     }
                     break;
 
@@ -1058,23 +1058,21 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 
         protected override void OnFormLoad()
         {
-            System.Drawing.Image img = EpiUIImages.GetImage("InternalAction");
-            Infragistics.Win.Appearance apr = new Infragistics.Win.Appearance();
-            apr.Image = img;
+            Infragistics.Win.Appearance internalActionAppearance = new Infragistics.Win.Appearance();
+            internalActionAppearance.Image = EpiUIImages.GetImage("InternalAction");
 
-            System.Drawing.Image img1 = EpiUIImages.GetImage("ExternalProcess");
-            Infragistics.Win.Appearance apr1 = new Infragistics.Win.Appearance();
-            apr1.Image = img1;
+            Infragistics.Win.Appearance externalProcessAppearance = new Infragistics.Win.Appearance();
+            externalProcessAppearance.Image = EpiUIImages.GetImage("ExternalProcess");
 
-            baseToolbarsManager.Tools["GetSuppliersTool"].SharedProps.AppearancesLarge.Appearance = apr;
-            baseToolbarsManager.Tools["GetSuppliersTool"].SharedProps.AppearancesSmall.Appearance = apr;
-            baseToolbarsManager.Tools["RegenTool"].SharedProps.AppearancesLarge.Appearance = apr1;
-            baseToolbarsManager.Tools["RegenTool"].SharedProps.AppearancesSmall.Appearance = apr1;
+            baseToolbarsManager.Tools["GetSuppliersTool"].SharedProps.AppearancesLarge.Appearance = internalActionAppearance;
+            baseToolbarsManager.Tools["GetSuppliersTool"].SharedProps.AppearancesSmall.Appearance = internalActionAppearance;
+            baseToolbarsManager.Tools["RegenTool"].SharedProps.AppearancesLarge.Appearance = externalProcessAppearance;
+            baseToolbarsManager.Tools["RegenTool"].SharedProps.AppearancesSmall.Appearance = externalProcessAppearance;
 
-            baseToolbarsManager.Tools["PrintPropStmtTool"].SharedProps.AppearancesLarge.Appearance = apr1;
-            baseToolbarsManager.Tools["PrintPropStmtTool"].SharedProps.AppearancesSmall.Appearance = apr1;
-            baseToolbarsManager.Tools["PrintFinalStmtTool"].SharedProps.AppearancesLarge.Appearance = apr1;
-            baseToolbarsManager.Tools["PrintFinalStmtTool"].SharedProps.AppearancesSmall.Appearance = apr1;
+            baseToolbarsManager.Tools["PrintPropStmtTool"].SharedProps.AppearancesLarge.Appearance = externalProcessAppearance;
+            baseToolbarsManager.Tools["PrintPropStmtTool"].SharedProps.AppearancesSmall.Appearance = externalProcessAppearance;
+            baseToolbarsManager.Tools["PrintFinalStmtTool"].SharedProps.AppearancesLarge.Appearance = externalProcessAppearance;
+            baseToolbarsManager.Tools["PrintFinalStmtTool"].SharedProps.AppearancesSmall.Appearance = externalProcessAppearance;
 
             // Images go on before base.OnFormLoad. GetSuppliersTool uses the internal-action image
             // and the regen and print tools use the external-process image.
