@@ -141,10 +141,10 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 			newPaymentStatementGrpRule2.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtGrp.PerBillStmtGrpID", SettingStyle.Enable));
 			newPaymentStatementGrpRule2.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtGrp.SummarizationDate", SettingStyle.Enable));
 			PaymentStatementGrpView.AddRowRule(newPaymentStatementGrpRule2);
-			RowRule newPaymentStatementGrpRule3 = new RowRule("RowMod", RuleCondition.Equal, "A");
-			newPaymentStatementGrpRule3.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.VendorVendorID", SettingStyle.Enable));
-			newPaymentStatementGrpRule3.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.SearchVendorID", SettingStyle.Enable));
-			PaymentStatementHeadView.AddRowRule(newPaymentStatementGrpRule3);
+			RowRule newPaymentStatementHeadRule = new RowRule("RowMod", RuleCondition.Equal, "A");
+			newPaymentStatementHeadRule.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.VendorVendorID", SettingStyle.Enable));
+			newPaymentStatementHeadRule.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.SearchVendorID", SettingStyle.Enable));
+			PaymentStatementHeadView.AddRowRule(newPaymentStatementHeadRule);
 			// A condition of true Equal true always holds, so its actions apply to every row.
 			// This makes detail lines always read-only.
 			RowRule RO1 = new RowRule(true, RuleCondition.Equal, true);
@@ -160,9 +160,9 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 			RO3.AddAction(RuleAction.DisableRow(this, PaymentStatementHeadView.ViewName, new String[] { "VendorVendorID", "SearchVendorID" }));
 			PaymentStatementHeadView.AddRowRule(RO3);
 			// DueDate is editable only while the header is not ReadyToBill.
-			RowRule newPaymentStatementHeadRule = new RowRule("JPAPPerBillStmtHead.ReadyToBill", RuleCondition.NotEqual, true);
-			newPaymentStatementHeadRule.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.DueDate", SettingStyle.Enable));
-			PaymentStatementHeadView.AddRowRule(newPaymentStatementHeadRule);
+			RowRule notReadyToBillRule = new RowRule("JPAPPerBillStmtHead.ReadyToBill", RuleCondition.NotEqual, true);
+			notReadyToBillRule.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.DueDate", SettingStyle.Enable));
+			PaymentStatementHeadView.AddRowRule(notReadyToBillRule);
 			// As with RO1, this condition always holds, so its actions apply to every header row.
 			RowRule rowRuleSummarizationDate = new RowRule(true, RuleCondition.Equal, true);
 			rowRuleSummarizationDate.AddAction(RuleAction.AddControlSettings(this, "JPAPPerBillStmtHead.StartSumDate", SettingStyle.Enable));
@@ -294,7 +294,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 							bool calcTaxGlb = Convert.ToBoolean(e.ProposedValue.ToString());
 							// The consumption tax setup is checked only when tax calculation is
 							// switched on. Switching it off is always allowed.
-							if (calcTaxGlb == true)
+							if (calcTaxGlb)
 							{
 								if (!adapter.CheckJPConsumptionTax())
 								{
@@ -343,7 +343,7 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 					oRow = LastView.SelectedRows[0].Row;
 				}
 
-				if (dr.Table.TableName.ToString().Equals("JPAPPerBillStmtHead", StringComparison.InvariantCultureIgnoreCase))
+				if (dr.Table.TableName.Equals("JPAPPerBillStmtHead", StringComparison.InvariantCultureIgnoreCase))
 				{
 					// When a header is deleted, its vendor number is captured so that only that
 					// supplier's detail lines are dropped. For a group delete vendorNum stays
@@ -434,13 +434,12 @@ namespace Erp.UI.App.JPPaymentStatementEntry
 				return false;
 			}
 
-			bool confirmed = ConfirmAddNew(false);
-			if (!confirmed)
+			if (!ConfirmAddNew(false))
 			{
 				return false;
 			}
 
-			// Re-use status starus text...
+			// Re-use status text...
 			using (this.PushDisposableStatusText(EpiString.GetString("getNew"), true))
 			{
 				try
